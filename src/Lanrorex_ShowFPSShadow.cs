@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class Lanrorex_ShowFPSShadow : MonoBehaviour {
+	
+	GameObject iFPSShadowText;
+	
+	Lanrorex_ShowFPS lanrorex_showfps;
+	
+	void Start () {
+		
+		iFPSShadowText = GameObject.Find("ShowFPSShadow");
+		iFPSShadowText.guiText.enabled = true;
+		
+		Lanrorex_Input.SetScreenRatio(iFPSShadowText);
+		
+		lanrorex_showfps = GameObject.Find("ShowFPS").GetComponent<Lanrorex_ShowFPS>();
+	}
+	
+	void FixedUpdate() {
+		
+		if (Lanrorex_Input.bSettings || GlobalScript.bAllwaysShowFPS) {
+			guiText.enabled = true;
+			// Copies the text only while the same setting that shows the main counter is on.
+			guiText.text = lanrorex_showfps.cFPS;
+		}
+		else {
+			guiText.enabled = false;
+		}
+		
+	}
+}

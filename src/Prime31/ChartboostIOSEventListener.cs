@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Prime31
+{
+/// <summary>
+/// Has no members, so it subscribes to no events and changes no flags.
+/// </summary>
+public class ChartboostIOSEventListener : MonoBehaviour
+{
+}
+}
