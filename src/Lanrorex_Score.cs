@@ -11,7 +11,7 @@ public class Lanrorex_Score : MonoBehaviour {
 	
 	void Awake() {
 		
-		cScoreText = GlobalScript.iLevelReadyCheckpoints.ToString() + "/" + GlobalScript.iLevelMaxCheckpoints.ToString();
+		cScoreText = Lanrorex.GlobalScript.iLevelReadyCheckpoints.ToString() + "/" + Lanrorex.GlobalScript.iLevelMaxCheckpoints.ToString();
 		// Seeded to differ from the live text so the first physics step writes the label.
 		cPreviousScoreText = "0/10";
 		
@@ -24,7 +24,7 @@ public class Lanrorex_Score : MonoBehaviour {
 		iScore = GameObject.Find("Score");
 		iScore.guiText.enabled = true;
 
-		Lanrorex_Input.SetScreenRatio(iScore);
+		Lanrorex.GlobalScript.SetScreenRatio(iScore);
 		
 	}
 	

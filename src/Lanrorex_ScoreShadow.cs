@@ -11,7 +11,7 @@ public class Lanrorex_ScoreShadow : MonoBehaviour {
 		iScoreShadow = GameObject.Find("ScoreShadow");
 		iScoreShadow.guiText.enabled = true;
 		
-		Lanrorex_Input.SetScreenRatio(iScoreShadow);
+		Lanrorex.GlobalScript.SetScreenRatio(iScoreShadow);
 		
 		// The shadow reads cScoreText from the Score component each step rather than keeping its
 		// own count.

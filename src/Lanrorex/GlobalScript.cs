@@ -90,7 +90,7 @@ namespace Lanrorex
 		
 		public static float iActiveVehicleRuningTime            = 120.0f;
 		
-		public static e.GameMods ActiveWorldGameMode            = global::e.GameMods.FreeRacing;
+		public static e.GameMods ActiveWorldGameMode            = e.GameMods.FreeRacing;
 		public static string sWorldVersion                      = "WVA";
 		
 		public static GameObject WorldAIVehicle                 = null;

@@ -1,0 +1,226 @@
+// Stand-in for the engine's object model (UnityEngine): Object, GameObject, Component, Behaviour,
+// MonoBehaviour and the Inspector attributes. Objects live in EngineHost's scene list; messages
+// are found by reflection as the engine does.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class Object
+	{
+		string objectName = "";
+		internal bool destroyed;
+		public string name { get => objectName; set => objectName = value; }
+
+		public static implicit operator bool(Object o) => !IsNull(o);
+		static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
+		public static bool operator ==(Object a, Object b)
+		{
+			if (IsNull(a) || IsNull(b)) return IsNull(a) && IsNull(b);
+			return ReferenceEquals(a, b);
+		}
+		public static bool operator !=(Object a, Object b) => !(a == b);
+		public override bool Equals(object o) => o is Object u ? this == u : o == null && IsNull(this);
+		public override int GetHashCode() => base.GetHashCode();
+		public override string ToString() => name + " (" + GetType().Name + ")";
+
+		public static void Destroy(Object o) => EngineHost.QueueDestroy(o, 0);
+		public static void Destroy(Object o, float t) => EngineHost.QueueDestroy(o, t);
+		public static void DontDestroyOnLoad(Object o) => EngineHost.KeepOnLoad(o);
+
+		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
+		public static Object FindObjectOfType(Type t) => FindObjectsOfType(t).FirstOrDefault();
+		public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
+		public static Object[] FindObjectsOfType(Type t) => EngineHost.AllObjects(t, false);
+
+		public static T Instantiate<T>(T original) where T : Object => (T)EngineHost.Clone(original, null, null);
+		public static Object Instantiate(Object original) => EngineHost.Clone(original, null, null);
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) =>
+			EngineHost.Clone(original, position, rotation);
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
+			(T)EngineHost.Clone(original, position, rotation);
+	}
+
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+	public enum Space { World, Self }
+
+	public sealed class GameObject : Object
+	{
+		internal readonly List<Component> components = new List<Component>();
+		internal bool selfActive = true;
+		internal bool placeholder;
+		public Transform transform { get; private set; }
+		public string tag = "Untagged";
+		public int layer;
+
+		public GameObject() : this("New Game Object") { }
+		public GameObject(string name, params Type[] types)
+		{
+			this.name = name;
+			transform = new Transform();
+			transform.Attach(this);
+			components.Add(transform);
+			EngineHost.Register(this);
+			foreach (Type t in types) AddComponent(t);
+		}
+
+		public GameObject gameObject => this;
+		public bool activeSelf => selfActive;
+		public bool activeInHierarchy => selfActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+		public bool active { get => activeSelf; set => SetActive(value); }
+		public bool isStatic;
+
+		public void SetActive(bool value)
+		{
+			if (selfActive == value) return;
+			bool was = activeInHierarchy;
+			selfActive = value;
+			if (was != activeInHierarchy) EngineHost.ActivationChanged(this, !was);
+		}
+
+		public bool CompareTag(string t) => tag == t;
+
+		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+		public Component AddComponent(Type t)
+		{
+			var c = (Component)Activator.CreateInstance(t, true);
+			c.Attach(this);
+			components.Add(c);
+			EngineHost.ComponentAdded(c);
+			return c;
+		}
+
+		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
+		public Component GetComponent(Type t)
+		{
+			foreach (var c in components) if (t.IsInstanceOfType(c)) return c;
+			return placeholder ? EngineHost.BlankComponent(this, t) : null;
+		}
+		public Component GetComponent(string typeName) => components.FirstOrDefault(c => c.GetType().Name == typeName);
+		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
+		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>(false).FirstOrDefault();
+		public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
+		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		{
+			var list = new List<T>();
+			Collect(this, includeInactive, list);
+			return list.ToArray();
+		}
+		static void Collect<T>(GameObject g, bool inactive, List<T> list)
+		{
+			if (!inactive && !g.activeInHierarchy) return;
+			list.AddRange(g.components.OfType<T>());
+			foreach (Transform c in g.transform) Collect(c.gameObject, inactive, list);
+		}
+
+		public void SendMessage(string method) => SendMessage(method, null, SendMessageOptions.RequireReceiver);
+		public void SendMessage(string method, object value) => SendMessage(method, value, SendMessageOptions.RequireReceiver);
+		public void SendMessage(string method, object value, SendMessageOptions options)
+		{
+			foreach (var b in components.OfType<MonoBehaviour>().ToArray())
+				EngineHost.Call(b, method, value == null ? new object[0] : new[] { value });
+		}
+
+		/// <summary>The active object of that name; a blank placeholder stands in for scene content that is not written.</summary>
+		public static GameObject Find(string name) => EngineHost.Find(name);
+		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
+		public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
+		public static GameObject[] FindGameObjectsWithTag(string tag) =>
+			EngineHost.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+
+		// Unity 4 shortcuts.
+		public GUIText guiText => GetComponent<GUIText>();
+		public GUITexture guiTexture => GetComponent<GUITexture>();
+		public Renderer renderer => GetComponent<Renderer>();
+		public Rigidbody rigidbody => GetComponent<Rigidbody>();
+		public Collider collider => GetComponent<Collider>();
+		public AudioSource audio => GetComponent<AudioSource>();
+		public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
+		public Camera camera => GetComponent<Camera>();
+	}
+
+	public class Component : Object
+	{
+		GameObject owner;
+		internal void Attach(GameObject g) { owner = g; name = g.name; }
+		public GameObject gameObject => owner;
+		public Transform transform => owner.transform;
+		public string tag { get => owner.tag; set => owner.tag = value; }
+		public bool CompareTag(string t) => owner.tag == t;
+		public T GetComponent<T>() => owner.GetComponent<T>();
+		public Component GetComponent(Type t) => owner.GetComponent(t);
+		public T[] GetComponents<T>() => owner.GetComponents<T>();
+		public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
+		public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
+		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
+		public void SendMessage(string method, object value = null) => owner.SendMessage(method, value);
+		public GUIText guiText => owner.guiText;
+		public GUITexture guiTexture => owner.guiTexture;
+		public Renderer renderer => owner.renderer;
+		public Rigidbody rigidbody => owner.rigidbody;
+		public Collider collider => owner.collider;
+		public AudioSource audio => owner.audio;
+		public ParticleSystem particleSystem => owner.particleSystem;
+		public Camera camera => owner.camera;
+	}
+
+	public class Behaviour : Component
+	{
+		bool isEnabled = true;
+		public bool enabled
+		{
+			get => isEnabled;
+			set
+			{
+				if (isEnabled == value) return;
+				isEnabled = value;
+				EngineHost.EnabledChanged(this, value);
+			}
+		}
+		public bool isActiveAndEnabled => isEnabled && gameObject.activeInHierarchy;
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+		internal bool awoken, started;
+
+		public static void print(object message) => Debug.Log(message);
+
+		public Coroutine StartCoroutine(IEnumerator routine) => EngineHost.StartCoroutine(this, routine);
+		public void StopCoroutine(Coroutine c) => EngineHost.StopCoroutine(c);
+		public void StopAllCoroutines() => EngineHost.StopCoroutines(this);
+		public void Invoke(string method, float time) => EngineHost.Invoke(this, method, time, -1);
+		public void InvokeRepeating(string method, float time, float rate) => EngineHost.Invoke(this, method, time, rate);
+		public void CancelInvoke() => EngineHost.CancelInvoke(this, null);
+		public void CancelInvoke(string method) => EngineHost.CancelInvoke(this, method);
+		public bool IsInvoking(string method) => EngineHost.IsInvoking(this, method);
+	}
+
+	public class YieldInstruction { }
+	public sealed class Coroutine : YieldInstruction
+	{
+		internal MonoBehaviour owner;
+		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+		internal bool done;
+	}
+	public sealed class WaitForSeconds : YieldInstruction
+	{
+		internal float seconds;
+		public WaitForSeconds(float seconds) { this.seconds = seconds; }
+	}
+	public sealed class WaitForFixedUpdate : YieldInstruction { }
+	public sealed class WaitForEndOfFrame : YieldInstruction { }
+
+	[AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
+	[AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
+	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public sealed class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
+	[AttributeUsage(AttributeTargets.Field)] public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
+	[AttributeUsage(AttributeTargets.Field)] public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
+	[AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed class RequireComponent : Attribute { public RequireComponent(Type t) { } }
+	[AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
+}

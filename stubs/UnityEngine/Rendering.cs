@@ -1,0 +1,90 @@
+// Stand-in for the engine's rendering types (UnityEngine): renderers, materials, textures, the
+// Unity-4 GUITexture and GUIText, and Camera with a plain orthographic mapping. Nothing is drawn.
+namespace UnityEngine
+{
+	public class Texture : Object { }
+	public class Texture2D : Texture { }
+	public class Sprite : Object { }
+	public class Shader : Object { }
+	public class Font : Object { }
+
+	public class Material : Object
+	{
+		public Color color { get; set; } = Color.white;
+		public Texture mainTexture { get; set; }
+	}
+
+	public class Renderer : Component
+	{
+		bool on = true;
+		Material mat;
+		public bool enabled { get => on; set => on = value; }
+		public Material material { get => mat ??= new Material(); set => mat = value; }
+		public Material sharedMaterial { get => material; set => material = value; }
+		public bool isVisible => on && gameObject.activeInHierarchy;
+	}
+	public class MeshRenderer : Renderer { }
+	public class SpriteRenderer : Renderer
+	{
+		public Sprite sprite { get; set; }
+		public Color color { get; set; } = Color.white;
+	}
+
+	public class GUIElement : Behaviour { }
+
+	/// <summary>A screen-space texture. Its rectangle is its viewport position and scale times the screen, plus pixelInset.</summary>
+	public class GUITexture : GUIElement
+	{
+		public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+		public Texture texture { get; set; }
+		public Rect pixelInset { get; set; }
+
+		public Rect ScreenRect
+		{
+			get
+			{
+				Vector3 p = transform.position, s = transform.lossyScale;
+				float w = s.x * Screen.width, h = s.y * Screen.height;
+				return new Rect(p.x * Screen.width - w / 2 + pixelInset.x, p.y * Screen.height - h / 2 + pixelInset.y,
+					w + pixelInset.width, h + pixelInset.height);
+			}
+		}
+
+		public bool HitTest(Vector3 screenPosition) => ScreenRect.Contains(screenPosition);
+		public bool HitTest(Vector3 screenPosition, Camera camera) => HitTest(screenPosition);
+	}
+
+	public class GUIText : GUIElement
+	{
+		public string text { get; set; } = "";
+		public Color color { get; set; } = Color.white;
+		public int fontSize { get; set; }
+		public Vector2 pixelOffset { get; set; }
+		public Material material { get; set; } = new Material();
+	}
+
+	/// <summary>A camera with a plain orthographic mapping: orthographicSize world units from the screen's centre to its top.</summary>
+	public class Camera : Behaviour
+	{
+		public float orthographicSize = 5f;
+		public float fieldOfView = 60f;
+		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
+
+		float UnitsPerPixel => 2f * orthographicSize / Screen.height;
+
+		public Ray ScreenPointToRay(Vector3 p)
+		{
+			float k = UnitsPerPixel;
+			Vector3 origin = transform.position + transform.right * ((p.x - Screen.width / 2f) * k) + transform.up * ((p.y - Screen.height / 2f) * k);
+			return new Ray(origin, transform.forward);
+		}
+
+		public Vector3 WorldToScreenPoint(Vector3 w)
+		{
+			Vector3 d = w - transform.position;
+			float k = UnitsPerPixel;
+			return new Vector3(Vector3.Dot(d, transform.right) / k + Screen.width / 2f, Vector3.Dot(d, transform.up) / k + Screen.height / 2f,
+				Vector3.Dot(d, transform.forward));
+		}
+	}
+}
