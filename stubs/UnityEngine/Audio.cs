@@ -28,5 +28,16 @@ namespace UnityEngine
 		public void UnPause() { paused = false; }
 		public void PlayOneShot(AudioClip c) { PlayCount++; LastClip = c; }
 		public void PlayOneShot(AudioClip c, float volumeScale) => PlayOneShot(c);
+
+		/// <summary>Plays a clip on a new "One shot audio" object at the point, which goes when the clip ends.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+		{
+			var g = new GameObject("One shot audio");
+			g.transform.position = position;
+			AudioSource s = g.AddComponent<AudioSource>();
+			s.clip = clip;
+			s.Play();
+			Destroy(g, clip == null ? 0f : clip.length);
+		}
 	}
 }
