@@ -103,6 +103,13 @@ namespace UnityEngine
 		public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 		public T GetComponentInChildren<T>() => GetComponentsInChildren<T>(false).FirstOrDefault();
 		public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
+		public T GetComponentInParent<T>()
+		{
+			for (Transform t = transform; t != null; t = t.parent)
+				foreach (T c in t.gameObject.components.OfType<T>())
+					if (t.gameObject.activeInHierarchy) return c;
+			return default;
+		}
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
 			var list = new List<T>();
@@ -156,6 +163,7 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
+		public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
 		public void SendMessage(string method, object value = null) => owner.SendMessage(method, value);
 		public GUIText guiText => owner.guiText;
 		public GUITexture guiTexture => owner.guiTexture;

@@ -10,6 +10,8 @@ namespace UnityEngine
 		public float emissionRate { get; set; } = 10f;
 		public bool enableEmission { get; set; } = true;
 		public ParticleSystemSimulationSpace simulationSpace { get; set; }
+		public float startLifetime { get; set; } = 5f;
+		public Color startColor { get; set; } = Color.white;
 		public bool isPlaying => playing;
 		public void Play() { playing = true; }
 		public void Stop() { playing = false; }

@@ -132,6 +132,7 @@ namespace UnityEngine
 	{
 		public Vector3 point { get; internal set; }
 		public Vector3 normal { get; internal set; }
+		public Collider thisCollider { get; internal set; }
 	}
 
 	public class Collision
@@ -225,7 +226,7 @@ namespace UnityEngine
 				arg = new Collision
 				{
 					collider = other, relativeVelocity = vb - va,
-					contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized } }
+					contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized, thisCollider = self } }
 				};
 			}
 			string message = (trigger ? "OnTrigger" : "OnCollision") + phase;

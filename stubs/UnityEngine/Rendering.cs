@@ -12,6 +12,8 @@ namespace UnityEngine
 	{
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get; set; }
+		readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
+		public void SetFloat(string name, float value) { floats[name] = value; }
 	}
 
 	public class Renderer : Component
@@ -68,6 +70,9 @@ namespace UnityEngine
 	{
 		public float orthographicSize = 5f;
 		public float fieldOfView = 60f;
+		public float farClipPlane { get; set; } = 1000f;
+		public bool useOcclusionCulling { get; set; } = true;
+		public bool hdr { get; set; }
 		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 
 		float UnitsPerPixel => 2f * orthographicSize / Screen.height;
@@ -86,5 +91,35 @@ namespace UnityEngine
 			return new Vector3(Vector3.Dot(d, transform.right) / k + Screen.width / 2f, Vector3.Dot(d, transform.up) / k + Screen.height / 2f,
 				Vector3.Dot(d, transform.forward));
 		}
+	}
+
+	public enum FogMode { Linear = 1, Exponential, ExponentialSquared }
+
+	/// <summary>The scene's fog settings.</summary>
+	public static class RenderSettings
+	{
+		public static bool fog { get; set; }
+		public static Color fogColor { get; set; } = Color.grey;
+		public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
+		public static float fogDensity { get; set; } = 0.01f;
+		public static float fogStartDistance { get; set; }
+		public static float fogEndDistance { get; set; } = 300f;
+	}
+
+	/// <summary>A terrain's draw settings; activeTerrain is the scene's first active one.</summary>
+	public class Terrain : Behaviour
+	{
+		public static Terrain activeTerrain => FindObjectOfType<Terrain>();
+		public float basemapDistance { get; set; } = 1000f;
+		public float detailObjectDistance { get; set; } = 80f;
+		public float detailObjectDensity { get; set; } = 1f;
+		public bool castShadows { get; set; } = true;
+		public bool collectDetailPatches { get; set; } = true;
+	}
+
+	/// <summary>The immediate-mode layout GUI; no button is ever pressed.</summary>
+	public static class GUILayout
+	{
+		public static bool Button(string text) => false;
 	}
 }
