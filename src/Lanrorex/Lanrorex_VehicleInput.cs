@@ -6,7 +6,7 @@ using System;
 using EVP;
 using Prime31;
 
-using e = EVP.GameMods;
+using e = Lanrorex.e;
 using GA = GoogleAnalyticsV4;
 using Lanrorex;
 
@@ -1500,9 +1500,8 @@ void Update () {
 		}
 	}
 
-	// xShowAd is cleared at the end of every frame, so it only lasts for the frame in which it was
-	// set.
-	if (GlobalScript.xShowAd){GlobalScript.xShowAd = false;}
+	// A finished race sets xShowAd: the result's ads run once and the flag is cleared.
+	if (GlobalScript.xShowAd){GlobalScript.xShowAd = false; xShowAd();}
 }
 
 

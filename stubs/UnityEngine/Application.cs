@@ -176,3 +176,12 @@ namespace UnityEngine.SceneManagement
 		public static Scene GetActiveScene() => new Scene { name = EngineHost.SceneName, buildIndex = EngineHost.SceneIndex };
 	}
 }
+
+namespace UnityEngine.Scripting
+{
+	/// <summary>The garbage collector's settings; collecting is left to .NET.</summary>
+	public static class GarbageCollector
+	{
+		public static ulong incrementalTimeSliceNanoseconds { get; set; }
+	}
+}

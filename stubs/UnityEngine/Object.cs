@@ -156,6 +156,7 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
+		public Component[] GetComponentsInChildren(Type t) => owner.GetComponentsInChildren<Component>().Where(t.IsInstanceOfType).ToArray();
 		public void SendMessage(string method, object value = null) => owner.SendMessage(method, value);
 		public GUIText guiText => owner.guiText;
 		public GUITexture guiTexture => owner.guiTexture;

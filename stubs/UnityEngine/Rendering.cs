@@ -12,6 +12,8 @@ namespace UnityEngine
 	{
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get; set; }
+		readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
+		public void SetFloat(string property, float value) => floats[property] = value;
 	}
 
 	public class Renderer : Component
@@ -68,6 +70,11 @@ namespace UnityEngine
 	{
 		public float orthographicSize = 5f;
 		public float fieldOfView = 60f;
+		public float farClipPlane = 1000f;
+		public bool useOcclusionCulling = true;
+		public bool allowHDR = true;
+		public bool allowMSAA = true;
+		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
 		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 
 		float UnitsPerPixel => 2f * orthographicSize / Screen.height;
@@ -86,5 +93,32 @@ namespace UnityEngine
 			return new Vector3(Vector3.Dot(d, transform.right) / k + Screen.width / 2f, Vector3.Dot(d, transform.up) / k + Screen.height / 2f,
 				Vector3.Dot(d, transform.forward));
 		}
+	}
+
+	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
+
+	/// <summary>The scene's fog settings; nothing is drawn.</summary>
+	public static class RenderSettings
+	{
+		public static bool fog { get; set; }
+		public static Color fogColor { get; set; }
+		public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
+		public static float fogDensity { get; set; }
+		public static float fogStartDistance { get; set; }
+		public static float fogEndDistance { get; set; } = 300f;
+	}
+
+	/// <summary>A terrain's drawing settings; the active terrain is the first one in the scene.</summary>
+	public class Terrain : Behaviour
+	{
+		public enum MaterialType { BuiltInStandard, BuiltInLegacyDiffuse, BuiltInLegacySpecular, Custom }
+		public static Terrain activeTerrain => Object.FindObjectOfType<Terrain>();
+		public float basemapDistance { get; set; } = 1000f;
+		public float detailObjectDistance { get; set; } = 80f;
+		public float detailObjectDensity { get; set; } = 1f;
+		public MaterialType materialType { get; set; }
+		public bool castShadows { get; set; } = true;
+		public bool collectDetailPatches { get; set; } = true;
 	}
 }

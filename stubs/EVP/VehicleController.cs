@@ -1,0 +1,34 @@
+// Stand-in for the EVP vehicle physics' VehicleController: it moves its car through its Rigidbody
+// from the throttle, brake, handbrake and steer inputs with plain kinematics (no wheels, tyres or
+// suspension): throttle speeds the car up along its forward axis to the top speed (backwards for a
+// negative throttle), brakes and rolling drag slow it to rest, and the steered front axle turns it
+// about its up axis.
+using UnityEngine;
+
+namespace EVP
+{
+	public class VehicleController : MonoBehaviour
+	{
+		public float maxSpeedForward = 27.0f, maxSteerAngle = 35.0f;
+		public float throttleInput, brakeInput, handbrakeInput, steerInput;
+
+		const float Acceleration = 8.0f, MaxSpeedReverse = 8.0f, BrakeDeceleration = 12.0f, HandbrakeDeceleration = 8.0f;
+		const float RollingDeceleration = 1.0f, WheelBase = 2.6f;
+
+		void FixedUpdate()
+		{
+			Rigidbody body = GetComponent<Rigidbody>();
+			if (body == null) return;
+			float dt = Time.fixedDeltaTime;
+			float throttle = Mathf.Clamp(throttleInput, -1.0f, 1.0f);
+			float speed = Mathf.Clamp(Vector3.Dot(body.velocity, transform.forward) + throttle * Acceleration * dt, -MaxSpeedReverse, maxSpeedForward);
+			float slowing = Mathf.Clamp01(brakeInput) * BrakeDeceleration + Mathf.Clamp01(handbrakeInput) * HandbrakeDeceleration;
+			if (throttle == 0) slowing += RollingDeceleration;
+			speed = Mathf.MoveTowards(speed, 0, slowing * dt);
+
+			float steerAngle = Mathf.Clamp(steerInput, -1.0f, 1.0f) * maxSteerAngle * Mathf.Deg2Rad;
+			transform.Rotate(0, speed * Mathf.Tan(steerAngle) / WheelBase * Mathf.Rad2Deg * dt, 0);
+			body.velocity = transform.forward * speed;
+		}
+	}
+}
