@@ -1,11 +1,119 @@
+using UnityEngine;
+
 namespace Player
 {
-	/// <summary>A map scene, one for every name in Lanrorex.e.GameMaps.</summary>
+	/// <summary>A map scene, one for every name in Lanrorex.e.GameMaps: the cars with their checkpoint
+	/// worlds, the worlds, the HUD and the control buttons. Every map has the same plain layout: each car
+	/// starts at the origin facing +z, with its checkpoints ahead of it.</summary>
 	public static class MapScene
 	{
+		/// <summary>Cars 1 to 8 as in e.Vehicles; element 0 of Vehicles[] and VehicleWorlds[] is never chosen.</summary>
+		public const int Cars = 8;
+		public const float CheckpointSpacing = 25f;
+
 		public static void Build(string map)
 		{
 			Kit.Obj("GlobalScript", typeof(Lanrorex.GlobalScript));
+			Kit.MainCamera().gameObject.AddComponent<EVP.VehicleCameraController>();
+			Kit.Obj("Terrain", typeof(Terrain));
+			Kit.Obj("GAv4", typeof(GoogleAnalyticsV4));
+			Kit.Obj("LevelAndCheckpoints", typeof(Lanrorex.Lanrorex_LevelAndCheckpoints));
+			Hud();
+			Controls();
+			Kit.Obj("Flame", typeof(Lanrorex.Lanrorex_Flame));
+
+			var worlds = Kit.Add<Lanrorex.Lanrorex_WorldManager>("WorldManager");
+			worlds.Worlds = new GameObject[3];
+			for (int w = 0; w < worlds.Worlds.Length; w++) worlds.Worlds[w] = new GameObject("World_" + w);
+			var versions = new GameObject("WorldVersions");
+			foreach (string v in new[] { "WVA", "WVB", "WVC" }) new GameObject(v).transform.SetParent(versions.transform, false);
+
+			// The manager comes before the cars, so its Awake switches off the cars not chosen before they wake.
+			var manager = Kit.Add<Lanrorex.Lanrorex_VehicleManager>("VehicleManager");
+			manager.Vehicles = new GameObject[Cars + 1];
+			manager.VehicleWorlds = new GameObject[Cars + 1];
+			manager.Vehicles[0] = new GameObject("Vehicle_0");
+			manager.VehicleWorlds[0] = new GameObject("VehicleWorld_0");
+			for (int v = 1; v <= Cars; v++)
+			{
+				manager.Vehicles[v] = Car(v).gameObject;
+				manager.VehicleWorlds[v] = VehicleWorld(v, manager.Vehicles[v].GetComponent<Lanrorex.Lanrorex_VehicleInput>().WorldMaxCheckpoints);
+			}
+		}
+
+		/// <summary>Car v with its EVP parts, its collider tagged Vehicle, its stop lights and its race settings.</summary>
+		static Lanrorex.Lanrorex_VehicleInput Car(int v)
+		{
+			var car = new GameObject("Vehicle_" + v) { tag = "Vehicle" };
+			car.AddComponent<Rigidbody>();
+			car.AddComponent<BoxCollider>().size = new Vector3(2f, 1.5f, 4.5f);
+			car.AddComponent<EVP.VehicleAudio>();
+			car.AddComponent<EVP.VehicleDamage>();
+			foreach (string light in new[] { "BackStopLightL", "BackStopLightR" })
+				Kit.Obj(light, typeof(MeshRenderer)).transform.SetParent(car.transform, false);
+			var input = car.AddComponent<Lanrorex.Lanrorex_VehicleInput>();
+			input.m_CarControl = car.AddComponent<EVP.VehicleController>();
+			input.clickSounds = new[] { new AudioClip { name = "click" } };
+			input.WorldMaxCheckpoints = 3 + v % 4;
+			input.WorldRuningTime = 10f * input.WorldMaxCheckpoints;
+			input.WorldVersion = "WV" + (char)('A' + (v - 1) % 3);
+			return input;
+		}
+
+		/// <summary>Car v's world: its checkpoints, one every CheckpointSpacing metres straight ahead of the start.</summary>
+		static GameObject VehicleWorld(int v, int checkpoints)
+		{
+			var world = new GameObject("VehicleWorld_" + v);
+			for (int k = 1; k <= checkpoints; k++)
+			{
+				GameObject c = Kit.Obj("Checkpoint_" + k, typeof(BoxCollider), typeof(Lanrorex.Lanrorex_CheckpointEffect));
+				c.transform.SetParent(world.transform, false);
+				c.transform.position = new Vector3(0, 0, k * CheckpointSpacing);
+				var box = c.GetComponent<BoxCollider>();
+				box.isTrigger = true;
+				box.size = new Vector3(24f, 10f, 1f);
+				var effect = c.GetComponent<Lanrorex.Lanrorex_CheckpointEffect>();
+				effect.collisionClips = new[] { new AudioClip { name = "checkpoint" } };
+				effect.fanfareClips = new[] { new AudioClip { name = "fanfare" } };
+				effect.winnerClips = new[] { new AudioClip { name = "winner" } };
+			}
+			return world;
+		}
+
+		/// <summary>The checkpoint label and its shadow.</summary>
+		static void Hud()
+		{
+			Kit.Obj("Score", typeof(GUIText), typeof(Lanrorex_Score));
+			Kit.Obj("ScoreShadow", typeof(GUIText), typeof(Lanrorex_ScoreShadow));
+		}
+
+		/// <summary>The touch controls under "GUI" (which the game hides while it loads), and the result screens.</summary>
+		static void Controls()
+		{
+			Transform gui = new GameObject("GUI").transform;
+			void Button(string name, float x, float y, float w, float h) => Kit.Button(name, x, y, w, h).transform.SetParent(gui, false);
+			Button("xLeft", 20, 20, 160, 160);
+			Button("xRight", 200, 20, 160, 160);
+			Button("xGyroResetG", 20, 20, 200, 160);
+			Button("xBack", 920, 20, 160, 160);
+			Button("xBackG", 920, 20, 160, 160);
+			Button("xForward", 1100, 20, 160, 260);
+			Button("xForwardG", 1100, 20, 160, 260);
+			Button("xHandBrake", 920, 200, 160, 100);
+			Button("xHandBrakeG", 920, 200, 160, 100);
+			Button("xRepair", 20, 680, 100, 100);
+			Button("xCamera", 840, 680, 100, 100);
+			Button("xSettings", 960, 680, 100, 100);
+			Button("xExitSign", 1160, 680, 100, 100);
+			Button("xChangeQuality", 960, 560, 200, 100);
+			Button("xChangeControls", 960, 440, 200, 100);
+			// The game moves the steering wheel's pixelInset to show the steer, so its rectangle is its viewport size.
+			GUITexture wheel = Kit.Button("xLeftRight", 0, 0, 0, 0);
+			wheel.transform.SetParent(gui, false);
+			wheel.transform.position = new Vector3(0.15f, 0.12f, 0);
+			wheel.transform.localScale = new Vector3(0.25f, 0.2f, 1);
+			Kit.Button("xCongratulationsGUI", 290, 240, 600, 360);
+			Kit.Button("xGameOver", 290, 240, 600, 360);
 		}
 	}
 }
