@@ -1,7 +1,8 @@
-// Stand-in for Google Analytics for Unity (GoogleAnalyticsV4): each call is logged.
+// Stand-in for the Google Analytics v4 plugin's GoogleAnalyticsV4 component: a call is logged,
+// nothing is sent.
 using UnityEngine;
 
 public class GoogleAnalyticsV4 : MonoBehaviour
 {
-	public void LogScreen(string title) { Debug.Log("[Analytics] screen " + title); }
+	public void LogScreen(string title) => Debug.Log("[GoogleAnalyticsV4] LogScreen " + title);
 }

@@ -13,7 +13,7 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get; set; }
 		readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
-		public void SetFloat(string name, float value) { floats[name] = value; }
+		public void SetFloat(string property, float value) => floats[property] = value;
 	}
 
 	public class Renderer : Component
@@ -70,9 +70,12 @@ namespace UnityEngine
 	{
 		public float orthographicSize = 5f;
 		public float fieldOfView = 60f;
-		public float farClipPlane { get; set; } = 1000f;
-		public bool useOcclusionCulling { get; set; } = true;
-		public bool hdr { get; set; }
+		public float farClipPlane = 1000f;
+		public bool hdr;
+		public bool useOcclusionCulling = true;
+		public bool allowHDR = true;
+		public bool allowMSAA = true;
+		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
 		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 
 		float UnitsPerPixel => 2f * orthographicSize / Screen.height;
@@ -93,26 +96,29 @@ namespace UnityEngine
 		}
 	}
 
-	public enum FogMode { Linear = 1, Exponential, ExponentialSquared }
+	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
 
-	/// <summary>The scene's fog settings.</summary>
+	/// <summary>The scene's fog settings; nothing is drawn.</summary>
 	public static class RenderSettings
 	{
 		public static bool fog { get; set; }
-		public static Color fogColor { get; set; } = Color.grey;
+		public static Color fogColor { get; set; }
 		public static FogMode fogMode { get; set; } = FogMode.ExponentialSquared;
-		public static float fogDensity { get; set; } = 0.01f;
+		public static float fogDensity { get; set; }
 		public static float fogStartDistance { get; set; }
 		public static float fogEndDistance { get; set; } = 300f;
 	}
 
-	/// <summary>A terrain's draw settings; activeTerrain is the scene's first active one.</summary>
+	/// <summary>A terrain's drawing settings; the active terrain is the first one in the scene.</summary>
 	public class Terrain : Behaviour
 	{
-		public static Terrain activeTerrain => FindObjectOfType<Terrain>();
+		public enum MaterialType { BuiltInStandard, BuiltInLegacyDiffuse, BuiltInLegacySpecular, Custom }
+		public static Terrain activeTerrain => Object.FindObjectOfType<Terrain>();
 		public float basemapDistance { get; set; } = 1000f;
 		public float detailObjectDistance { get; set; } = 80f;
 		public float detailObjectDensity { get; set; } = 1f;
+		public MaterialType materialType { get; set; }
 		public bool castShadows { get; set; } = true;
 		public bool collectDetailPatches { get; set; } = true;
 	}
