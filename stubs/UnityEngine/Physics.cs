@@ -192,13 +192,14 @@ namespace UnityEngine
 				rb.Step(Time.fixedDeltaTime);
 
 			Collider[] all = Live().ToArray();
+			Rigidbody[] bodies = all.Select(c => c.attachedRigidbody).ToArray();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < all.Length; i++)
 				for (int j = i + 1; j < all.Length; j++)
 				{
 					Collider a = all[i], b = all[j];
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-					if ((ra == null && rb == null) || ra == rb) continue;
+					Rigidbody ra = bodies[i], rb = bodies[j];
+					if ((ra is null && rb is null) || ReferenceEquals(ra, rb)) continue;
 					if (!a.bounds.Intersects(b.bounds)) continue;
 					now.Add((a, b));
 					Send(a, b, touching.Contains((a, b)) ? "Stay" : "Enter");
