@@ -82,6 +82,7 @@ namespace Game.Tests
 		[Fact]
 		public void LoadTimesAndLevelsCountsStoredTimesAndCheckmarks()
 		{
+			PlayerPrefs.SetInt("v345", 1);
 			PlayerPrefs.SetFloat("fTimeLevel_001", 40f);
 			PlayerPrefs.SetFloat("fTimeLevel_012", 60.5f);
 			PlayerPrefs.SetInt("Level_001_checkmark", 1);

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using Prime31;
 using UnityEngine.Advertisements;
+using static Lanrorex.e;
 
 namespace Lanrorex
 {

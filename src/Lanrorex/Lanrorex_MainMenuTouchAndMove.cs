@@ -1644,5 +1644,25 @@ namespace Lanrorex
         /// This flag is private and unserialized and starts as false.
         /// </summary>
         bool bLoadingText;
+
+        /// <summary>
+        /// The strip's slots: level 1 alone, then each of levels 2 to 500 with its padlock.
+        /// </summary>
+        int iNumOfMoveables = 1 + 499 * 2;
+        float fWaitTime;
+        float fScreenDividerX;
+        float silent = 0.05f;
+        float loud = 0.35f;
+        Vector3 vPos;
+        Vector3 vPrevPos;
+        Vector3 vButtonOriginalSize = new Vector3(2, 2, 1);
+        Vector3 vButtonPressedSize = new Vector3(1.9f, 1.9f, 1);
+        Vector3 vPadlockOriginalSize = new Vector3(0.3f, 0.25f, 1);
+        Vector3 vPadlockBigSize = new Vector3(1.3f, 1.25f, 1);
+        /// <summary>
+        /// The left scroll limit. The older -90 fitted 20 tiles five units apart, between the
+        /// right limit 5 and 5 - 19 * 5; 500 tiles need 5 - 499 * 5.
+        /// </summary>
+        float fScrollMinX = 5.0f - 499 * 5.0f;
     }
 }
