@@ -241,6 +241,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheCongratulationsScreenShowsAndATapLoadsTheMenuWithTheNextTileOpen()
 		{
+			PlayerPrefs.SetInt("v345", 1);
 			Race();
 			DriveToTheEnd(3);
 			Assert.True(On("xCongratulationsGUI"));
@@ -250,6 +251,8 @@ namespace Game.Tests
 			Run("tap xCongratulationsGUI");
 			Assert.Equal(1, EngineHost.SceneIndex);
 			Assert.True(PlayerPrefs.HasKey("Level_001") && PlayerPrefs.HasKey("Level_001_checkmark"));
+			Assert.False(Shown("Level_002_padlock"));
+			Assert.True(Shown("Level_003_padlock"));
 		}
 
 		[Fact]

@@ -100,6 +100,7 @@ namespace Game.Tests
 		public void TheRewardOfTheShownAdUnlocksTheFirstMissingLevel()
 		{
 			foreach (string n in new[] { "001", "002", "004" }) PlayerPrefs.SetInt("Level_" + n, 1);
+			PlayerPrefs.SetInt("v345", 1);
 			Start("3");
 			Run("tap xForwardBig");
 			Assert.True(Logged("Show AdMobRewardedAd"));
@@ -107,6 +108,7 @@ namespace Game.Tests
 			Assert.Equal(1, PlayerPrefs.GetInt("Level_003"));
 			Assert.True(Logged("Unlocked [Level_003]"));
 			Assert.Equal(1, EngineHost.SceneIndex);
+			Assert.False(Shown("Level_004_padlock"));
 			Assert.False(GlobalScript.bLookedRewardedAd);
 		}
 
@@ -114,6 +116,7 @@ namespace Game.Tests
 		public void UnlockingPadsTheKeyAndStopsWhenAllAreStored()
 		{
 			for (int i = 1; i < 1000; i++) if (i != 10) PlayerPrefs.SetInt("Level_" + i.ToString("000"), 1);
+			PlayerPrefs.SetInt("v345", 1);
 			Start("3");
 			Run("tap xForwardBig");
 			Assert.True(Logged("Unlocked [Level_010]"));
