@@ -32,7 +32,7 @@ namespace Player
 				case "key": Key(Input.Key(a[1]), I(a[2])); break;
 				case "axis": Input.SetAxis(a[1], F(a[2])); break;
 				case "tilt": Input.SetAcceleration(new Vector3(F(a[1]), 0, -1)); break;
-				case "click": Find(a[1])?.GetComponent<Button>()?.onClick.Invoke(); break;
+				case "click": { Button b = Find(a[1])?.GetComponent<Button>(); if (b != null && b.interactable) b.onClick.Invoke(); break; }
 				case "slide": { Slider s = Find(a[1])?.GetComponent<Slider>(); if (s != null) s.value = F(a[2]); break; }
 				case "show": Show(); break;
 				case "prefs": foreach (string p in PlayerPrefs.Dump()) Console.WriteLine(p); break;
@@ -95,6 +95,10 @@ namespace Player
 				if (tex != null && tex.enabled) Console.WriteLine("texture " + g.name);
 				Renderer r = g.GetComponents<Renderer>().FirstOrDefault();
 				if (r != null && r.enabled) Console.WriteLine("renderer " + g.name);
+				Text ui = g.GetComponents<Text>().FirstOrDefault();
+				if (ui != null && ui.enabled) Console.WriteLine("ui " + g.name + ": \"" + ui.text + "\"");
+				AudioSource s = g.GetComponents<AudioSource>().FirstOrDefault();
+				if (s != null && s.enabled) Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "audio {0} volume {1:0.00} pitch {2:0.00}{3}", g.name, s.volume, s.pitch, s.isPlaying ? " playing" : ""));
 			}
 		}
 	}

@@ -107,7 +107,7 @@ namespace UnityEngine
 			destroyQueue.Add(new KeyValuePair<Object, float>(o, Time.time + delay));
 		}
 
-		static void DestroyNow(Object o)
+		internal static void DestroyNow(Object o)
 		{
 			if (o.destroyed) return;
 			if (o is GameObject g)
@@ -129,12 +129,13 @@ namespace UnityEngine
 			else o.destroyed = true;
 		}
 
-		internal static Object Clone(Object original, Vector3? pos, Quaternion? rot)
+		internal static Object Clone(Object original, Vector3? pos, Quaternion? rot, Transform parent = null)
 		{
 			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = CloneTree(source, null, map);
 			foreach (var pair in map) Remap(pair.Value, map);
+			if (parent != null) copy.transform.SetParent(parent, false);
 			if (pos.HasValue) copy.transform.position = pos.Value;
 			if (rot.HasValue) copy.transform.rotation = rot.Value;
 			if (!building) foreach (GameObject g in map.Values.OfType<GameObject>()) if (g.activeInHierarchy) foreach (var b in Behaviours(g)) Wake(b);
@@ -144,6 +145,7 @@ namespace UnityEngine
 		static GameObject CloneTree(GameObject src, Transform parent, Dictionary<Object, Object> map)
 		{
 			var g = new GameObject(src.name + (parent == null ? "(Clone)" : "")) { tag = src.tag, layer = src.layer, selfActive = src.selfActive };
+			if (src.transform is RectTransform) g.AddComponent(typeof(RectTransform));
 			map[src] = g; map[src.transform] = g.transform;
 			g.transform.SetParent(parent, false);
 			g.transform.localPosition = src.transform.localPosition;
@@ -162,14 +164,39 @@ namespace UnityEngine
 		}
 		static readonly MethodInfo CloneMethod = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 
+		/// <summary>A copy's references into the copied tree point at the copies; its serialized data (lists, arrays,
+		/// [Serializable] classes, UI events) is its own, as the engine copies it.</summary>
 		static void Remap(Object o, Dictionary<Object, Object> map)
 		{
-			if (!(o is MonoBehaviour)) return;
-			for (Type t = o.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+			if (!(o is Component) || o is Transform) return;
+			for (Type t = o.GetType(); t != typeof(Component); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				{
-					if (f.GetValue(o) is Object v && map.TryGetValue(v, out Object mapped)) f.SetValue(o, mapped);
-				}
+					f.SetValue(o, Copy(f.GetValue(o), map));
+		}
+
+		static object Copy(object v, Dictionary<Object, Object> map)
+		{
+			if (v is Object u) return map.TryGetValue(u, out Object mapped) ? mapped : u;
+			if (v == null || v is string || v is Delegate || v.GetType().IsValueType) return v;
+			Type t = v.GetType();
+			if (v is Array a)
+			{
+				var c = (Array)a.Clone();
+				for (int i = 0; i < c.Length; i++) c.SetValue(Copy(a.GetValue(i), map), i);
+				return c;
+			}
+			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				var l = (IList)Activator.CreateInstance(t);
+				foreach (object e in (IList)v) l.Add(Copy(e, map));
+				return l;
+			}
+			if (!t.IsSerializable || t.Assembly == typeof(object).Assembly) return v;
+			object copy = CloneMethod.Invoke(v, null);
+			for (; t != typeof(object); t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					f.SetValue(copy, Copy(f.GetValue(copy), map));
+			return copy;
 		}
 
 		// ---- messages ----

@@ -13,7 +13,9 @@ namespace UnityEngine
 	{
 		string objectName = "";
 		internal bool destroyed;
-		public string name { get => objectName; set => objectName = value; }
+		public string name { get => NameOwner.objectName; set => NameOwner.objectName = value; }
+		/// <summary>A component's name is its GameObject's, as in the engine.</summary>
+		internal virtual Object NameOwner => this;
 
 		public static implicit operator bool(Object o) => !IsNull(o);
 		static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
@@ -29,6 +31,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object o) => EngineHost.QueueDestroy(o, 0);
 		public static void Destroy(Object o, float t) => EngineHost.QueueDestroy(o, t);
+		public static void DestroyImmediate(Object o) => EngineHost.DestroyNow(o);
 		public static void DontDestroyOnLoad(Object o) => EngineHost.KeepOnLoad(o);
 
 		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
@@ -42,6 +45,9 @@ namespace UnityEngine
 			EngineHost.Clone(original, position, rotation);
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
 			(T)EngineHost.Clone(original, position, rotation);
+		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)EngineHost.Clone(original, null, null, parent);
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) =>
+			EngineHost.Clone(original, position, rotation, parent);
 	}
 
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
@@ -86,6 +92,7 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type t)
 		{
+			if (t == typeof(RectTransform)) return transform as RectTransform ?? (transform = RectTransform.Replace(transform));
 			var c = (Component)Activator.CreateInstance(t, true);
 			c.Attach(this);
 			components.Add(c);
@@ -146,6 +153,7 @@ namespace UnityEngine
 	{
 		GameObject owner;
 		internal void Attach(GameObject g) { owner = g; name = g.name; }
+		internal override Object NameOwner => (Object)owner ?? this;
 		public GameObject gameObject => owner;
 		public Transform transform => owner.transform;
 		public string tag { get => owner.tag; set => owner.tag = value; }
@@ -154,6 +162,12 @@ namespace UnityEngine
 		public Component GetComponent(Type t) => owner.GetComponent(t);
 		public T[] GetComponents<T>() => owner.GetComponents<T>();
 		public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
+		public T GetComponentInParent<T>()
+		{
+			for (Transform t = transform; t != null; t = t.parent)
+				if (t.gameObject.GetComponents<T>().Length > 0) return t.gameObject.GetComponents<T>()[0];
+			return default;
+		}
 		public T[] GetComponentsInChildren<T>() => owner.GetComponentsInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
 		public void SendMessage(string method, object value = null) => owner.SendMessage(method, value);

@@ -55,6 +55,8 @@ namespace UnityEngine
 		protected override Vector3 LocalSize => Vector3.one * (2 * radius);
 	}
 	public class MeshCollider : Collider { }
+	/// <summary>A 2D collider: a box that meets only other 2D colliders and raises the 2D messages.</summary>
+	public class Collider2D : Collider { }
 
 	public struct Bounds
 	{
@@ -144,6 +146,14 @@ namespace UnityEngine
 		public ContactPoint[] contacts { get; internal set; }
 	}
 
+	public class Collision2D
+	{
+		public Collider2D collider { get; internal set; }
+		public GameObject gameObject => collider.gameObject;
+		public Transform transform => collider.transform;
+		public Vector2 relativeVelocity { get; internal set; }
+	}
+
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
@@ -198,7 +208,7 @@ namespace UnityEngine
 				{
 					Collider a = all[i], b = all[j];
 					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-					if ((ra == null && rb == null) || ra == rb) continue;
+					if ((ra == null && rb == null) || ra == rb || a is Collider2D != b is Collider2D) continue;
 					if (!a.bounds.Intersects(b.bounds)) continue;
 					now.Add((a, b));
 					Send(a, b, touching.Contains((a, b)) ? "Stay" : "Enter");
@@ -218,7 +228,9 @@ namespace UnityEngine
 		static void Deliver(Collider self, Collider other, bool trigger, string phase)
 		{
 			object arg = other;
-			if (!trigger)
+			if (!trigger && other is Collider2D flat)
+				arg = new Collision2D { collider = flat, relativeVelocity = (other.attachedRigidbody?.velocity ?? Vector3.zero) - (self.attachedRigidbody?.velocity ?? Vector3.zero) };
+			else if (!trigger)
 			{
 				Vector3 va = self.attachedRigidbody?.velocity ?? Vector3.zero, vb = other.attachedRigidbody?.velocity ?? Vector3.zero;
 				Vector3 point = (self.bounds.center + other.bounds.center) * 0.5f;
@@ -228,7 +240,7 @@ namespace UnityEngine
 					contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized } }
 				};
 			}
-			string message = (trigger ? "OnTrigger" : "OnCollision") + phase;
+			string message = (trigger ? "OnTrigger" : "OnCollision") + phase + (other is Collider2D ? "2D" : "");
 			var targets = new List<GameObject> { self.gameObject };
 			Rigidbody body = self.attachedRigidbody;
 			if (body != null && body.gameObject != self.gameObject) targets.Add(body.gameObject);

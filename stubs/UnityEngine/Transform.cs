@@ -107,5 +107,35 @@ namespace UnityEngine
 			return t;
 		}
 		public bool IsChildOf(Transform p) => this == p || (parentTransform != null && parentTransform.IsChildOf(p));
+
+		/// <summary>Takes the place of another transform of the same object: its parent, children and local values.</summary>
+		internal void TakeOver(Transform old)
+		{
+			localPos = old.localPos; localScl = old.localScl; localRot = old.localRot; eulerHint = old.eulerHint;
+			parentTransform = old.parentTransform;
+			if (parentTransform != null) parentTransform.children[parentTransform.children.IndexOf(old)] = this;
+			foreach (Transform c in old.children) { c.parentTransform = this; children.Add(c); }
+			old.children.Clear();
+		}
+	}
+
+	/// <summary>A UI element's transform: it is its GameObject's transform; the anchored position is the local x and y.</summary>
+	public class RectTransform : Transform
+	{
+		public Vector2 anchoredPosition
+		{
+			get => localPosition;
+			set => localPosition = new Vector3(value.x, value.y, localPosition.z);
+		}
+
+		internal static RectTransform Replace(Transform old)
+		{
+			var r = new RectTransform();
+			r.Attach(old.gameObject);
+			r.TakeOver(old);
+			List<Component> list = old.gameObject.components;
+			list[list.IndexOf(old)] = r;
+			return r;
+		}
 	}
 }

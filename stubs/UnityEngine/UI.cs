@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
+	[Serializable]
 	public class UnityEvent
 	{
 		readonly List<Action> listeners = new List<Action>();
@@ -12,6 +13,7 @@ namespace UnityEngine.Events
 		public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
 	}
 
+	[Serializable]
 	public class UnityEvent<T>
 	{
 		readonly List<Action<T>> listeners = new List<Action<T>>();
@@ -31,14 +33,14 @@ namespace UnityEngine.UI
 
 	public class Button : Selectable
 	{
-		public class ButtonClickedEvent : UnityEvent { }
+		[Serializable] public class ButtonClickedEvent : UnityEvent { }
 		public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
 	}
 
 	/// <summary>Raises onValueChanged only when the value changes.</summary>
 	public class Slider : Selectable
 	{
-		public class SliderEvent : UnityEvent<float> { }
+		[Serializable] public class SliderEvent : UnityEvent<float> { }
 		float v;
 		public float minValue { get; set; } = 0f;
 		public float maxValue { get; set; } = 1f;
