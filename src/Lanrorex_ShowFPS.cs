@@ -18,7 +18,7 @@ public class Lanrorex_ShowFPS : MonoBehaviour {
 		
 			iFPSText.guiText.enabled = true;
 			
-			Lanrorex_Input.SetScreenRatio(iFPSText);
+			Lanrorex.GlobalScript.SetScreenRatio(iFPSText);
 			
 		}
 		
@@ -39,7 +39,7 @@ public class Lanrorex_ShowFPS : MonoBehaviour {
 		
 		void  FixedUpdate()
 		{
-			if (Lanrorex_Input.bSettings || GlobalScript.bAllwaysShowFPS) {
+			if (Lanrorex.GlobalScript.bSettings || Lanrorex.GlobalScript.bAllwaysShowFPS) {
 				guiText.enabled = true;
 				
 				// Shows the count from the last finished window, so it lags by up to a second.

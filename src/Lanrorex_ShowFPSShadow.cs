@@ -11,14 +11,14 @@ public class Lanrorex_ShowFPSShadow : MonoBehaviour {
 		iFPSShadowText = GameObject.Find("ShowFPSShadow");
 		iFPSShadowText.guiText.enabled = true;
 		
-		Lanrorex_Input.SetScreenRatio(iFPSShadowText);
+		Lanrorex.GlobalScript.SetScreenRatio(iFPSShadowText);
 		
 		lanrorex_showfps = GameObject.Find("ShowFPS").GetComponent<Lanrorex_ShowFPS>();
 	}
 	
 	void FixedUpdate() {
 		
-		if (Lanrorex_Input.bSettings || GlobalScript.bAllwaysShowFPS) {
+		if (Lanrorex.GlobalScript.bSettings || Lanrorex.GlobalScript.bAllwaysShowFPS) {
 			guiText.enabled = true;
 			// Copies the text only while the same setting that shows the main counter is on.
 			guiText.text = lanrorex_showfps.cFPS;

@@ -11,51 +11,51 @@ public class Lanrorex_Time : MonoBehaviour {
 	float fStartTime;
 	float fCurrentTime;
 	
-	Lanrorex_LevelAndCheckpoints lanrorex_levelandcheckpoints;
+	Lanrorex.Lanrorex_LevelAndCheckpoints lanrorex_levelandcheckpoints;
 	
 	void Start () {
 		
 		iTime = GameObject.Find("Time");
 		iTime.guiText.enabled = true;
 		
-		Lanrorex_Input.SetScreenRatio(iTime);
+		Lanrorex.GlobalScript.SetScreenRatio(iTime);
 		
 		iNewBestTimeText = GameObject.Find("xNewBestTimeText");
 		
 		iNewBestTimeText.guiText.enabled = false;
 		
-		Lanrorex_Input.SetScreenRatio(iNewBestTimeText);
+		Lanrorex.GlobalScript.SetScreenRatio(iNewBestTimeText);
 
-		lanrorex_levelandcheckpoints = GameObject.Find("LevelAndCheckpoints").GetComponent<Lanrorex_LevelAndCheckpoints>();
+		lanrorex_levelandcheckpoints = GameObject.Find("LevelAndCheckpoints").GetComponent<Lanrorex.Lanrorex_LevelAndCheckpoints>();
 		
 		// The time limit is the level's max rank time plus any bonus, counted down from this
 		// moment.
-		GlobalScript.fRemainingTime = lanrorex_levelandcheckpoints.fCurrentLevelMaxRankTime + GlobalScript.fBonusTime;
+		Lanrorex.GlobalScript.fRemainingTime = lanrorex_levelandcheckpoints.fCurrentLevelMaxRankTime + Lanrorex.GlobalScript.fBonusTime;
 		fStartTime = Time.time;
 	
 	}
 	
 	void FixedUpdate() {
 		
-		if (!GlobalScript.bGameOver) {
+		if (!Lanrorex.GlobalScript.bGameOver) {
 			
 			fCurrentTime = Time.time - fStartTime;
 			
 			// Example: 90 s allowed and 30.2 s gone gives 59.8, shown as "1:00".
-			if (GlobalScript.fRemainingTime - fCurrentTime > 0) {
+			if (Lanrorex.GlobalScript.fRemainingTime - fCurrentTime > 0) {
 				
-				cTimeText = TimeToText(GlobalScript.fRemainingTime - fCurrentTime);
+				cTimeText = TimeToText(Lanrorex.GlobalScript.fRemainingTime - fCurrentTime);
 				
 				
 			}
 			else {
 				
 				//The time is up
-				if (GlobalScript.fRemainingTime - fCurrentTime < 0) {
+				if (Lanrorex.GlobalScript.fRemainingTime - fCurrentTime < 0) {
 					
 					cTimeText = "0:00";
 					
-					GlobalScript.bGameTimeIsUp = true;
+					Lanrorex.GlobalScript.bGameTimeIsUp = true;
 					
 					//"TIME IS UP" text GUI
 					iNewBestTimeText.GetComponent<GUIText>().text = "TIME IS UP";
@@ -63,9 +63,9 @@ public class Lanrorex_Time : MonoBehaviour {
 				}
 				
 				//Show TIME IS UP for 3 seconds
-				if (GlobalScript.fRemainingTime - fCurrentTime < -3f) {
+				if (Lanrorex.GlobalScript.fRemainingTime - fCurrentTime < -3f) {
 						
-						GlobalScript.iGameOverTime = 3;
+						Lanrorex.GlobalScript.iGameOverTime = 3;
 				}
 			}
 			

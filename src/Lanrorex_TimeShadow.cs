@@ -11,7 +11,7 @@ public class Lanrorex_TimeShadow : MonoBehaviour {
 		iTimeShadow = GameObject.Find("TimeShadow");
 		iTimeShadow.guiText.enabled = true;
 		
-		Lanrorex_Input.SetScreenRatio(iTimeShadow);
+		Lanrorex.GlobalScript.SetScreenRatio(iTimeShadow);
 		
 		lanrorex_time = GameObject.Find("Time").GetComponent<Lanrorex_Time>();
 	

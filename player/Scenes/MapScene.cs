@@ -10,6 +10,8 @@ namespace Player
 		/// <summary>Cars 1 to 8 as in e.Vehicles; element 0 of Vehicles[] and VehicleWorlds[] is never chosen.</summary>
 		public const int Cars = 8;
 		public const float CheckpointSpacing = 25f;
+		/// <summary>The roadside lane's distance right of the start line (the rival starts as far left).</summary>
+		public const float Lane = 15f;
 
 		public static void Build(string map)
 		{
@@ -39,6 +41,7 @@ namespace Player
 				manager.Vehicles[v] = Car(v).gameObject;
 				manager.VehicleWorlds[v] = VehicleWorld(v, manager.Vehicles[v].GetComponent<Lanrorex.Lanrorex_VehicleInput>().WorldMaxCheckpoints);
 			}
+			Roadside(manager.Vehicles);
 		}
 
 		/// <summary>Car v with its EVP parts, its collider tagged Vehicle, its stop lights and its race settings.</summary>
@@ -51,6 +54,8 @@ namespace Player
 			car.AddComponent<EVP.VehicleDamage>();
 			foreach (string light in new[] { "BackStopLightL", "BackStopLightR" })
 				Kit.Obj(light, typeof(MeshRenderer)).transform.SetParent(car.transform, false);
+			new GameObject("Lights").transform.SetParent(car.transform, false);
+			car.AddComponent<Lanrorex.Lanrorex_CollisionEffect>().impactSounds = new[] { new AudioClip { name = "impact" } };
 			var input = car.AddComponent<Lanrorex.Lanrorex_VehicleInput>();
 			input.m_CarControl = car.AddComponent<EVP.VehicleController>();
 			input.clickSounds = new[] { new AudioClip { name = "click" } };
@@ -80,11 +85,63 @@ namespace Player
 			return world;
 		}
 
-		/// <summary>The checkpoint label and its shadow.</summary>
+		/// <summary>The checkpoint label, the race clock and the FPS label, each with its shadow.</summary>
 		static void Hud()
 		{
 			Kit.Obj("Score", typeof(GUIText), typeof(Lanrorex_Score));
 			Kit.Obj("ScoreShadow", typeof(GUIText), typeof(Lanrorex_ScoreShadow));
+			Kit.Obj("Time", typeof(GUIText), typeof(Lanrorex_Time));
+			Kit.Obj("TimeShadow", typeof(GUIText), typeof(Lanrorex_TimeShadow));
+			Kit.Obj("ShowFPS", typeof(GUIText), typeof(Lanrorex_ShowFPS));
+			Kit.Obj("ShowFPSShadow", typeof(GUIText), typeof(Lanrorex_ShowFPSShadow));
+		}
+
+		/// <summary>The roadside lane, reached by steering right: a gold pickup, a lamp post (a light object) and a hedge
+		/// (a bush object) that give way, a loose crate, then a rock that stops the car. The rival car starts in the left
+		/// lane, with its dust at the wheels and its front light dot; the camera has a body for its collisions.</summary>
+		static void Roadside(GameObject[] cars)
+		{
+			GameObject Thing(string name, float z, Vector3 size, params System.Type[] components)
+			{
+				GameObject g = Kit.Obj(name, components);
+				g.transform.position = new Vector3(Lane, 0, z);
+				g.AddComponent<BoxCollider>().size = size;
+				return g;
+			}
+			GameObject gold = Thing("Gold", 20, new Vector3(2, 2, 2), typeof(Lanrorex.Lanrorex_Gold));
+			gold.GetComponent<BoxCollider>().isTrigger = true;
+			gold.GetComponent<Lanrorex.Lanrorex_Gold>().collisionClips = new[] { new AudioClip { name = "gold" } };
+			Thing("LampPost", 28, new Vector3(0.4f, 4, 0.4f), typeof(Rigidbody)).tag = "LightObject";
+			Thing("Hedge", 36, new Vector3(3, 1.5f, 1), typeof(Rigidbody)).tag = "BushObject";
+			Thing("Crate", 44, Vector3.one, typeof(Rigidbody), typeof(Lanrorex_ObjectSleep));
+			Thing("Rock", 62, new Vector3(3, 3, 3));
+
+			var rival = new GameObject("AIVehicle");
+			rival.transform.position = new Vector3(-Lane, 0, 0);
+			rival.AddComponent<Rigidbody>();
+			var driver = rival.AddComponent<AgentController>();
+			var dust = rival.AddComponent<Lanrorex.Lanrorex_VehicleParticlesAI>();
+			dust.myAgentController = driver;
+			ParticleSystem Dust(string name, float x, float z)
+			{
+				GameObject d = Kit.Obj(name, typeof(ParticleSystem));
+				d.transform.SetParent(rival.transform, false);
+				d.transform.localPosition = new Vector3(x, -0.5f, z);
+				return d.GetComponent<ParticleSystem>();
+			}
+			dust.dustFX_FL = Dust("DustFL", -0.8f, 1.3f);
+			dust.dustFX_FR = Dust("DustFR", 0.8f, 1.3f);
+			dust.dustFX_RL = Dust("DustRL", -0.8f, -1.3f);
+			dust.dustFX_RR = Dust("DustRR", 0.8f, -1.3f);
+			GameObject dot = Kit.Obj("FrontLightsDotAI", typeof(Lanrorex.Lanrorex_BillboardFrontLightsDotAI));
+			dot.transform.SetParent(rival.transform, false);
+			dot.transform.localPosition = new Vector3(0, 0.3f, 2.3f);
+			dot.GetComponent<Lanrorex.Lanrorex_BillboardFrontLightsDotAI>().myAgentController = driver;
+			for (int v = 1; v < cars.Length; v++) cars[v].GetComponent<Lanrorex.Lanrorex_VehicleInput>().AIVehicle = rival;
+
+			GameObject camera = Camera.main.gameObject;
+			camera.AddComponent<Rigidbody>();
+			camera.AddComponent<Lanrorex.Lanrorex_CameraCollision>();
 		}
 
 		/// <summary>The touch controls under "GUI" (which the game hides while it loads), and the result screens.</summary>

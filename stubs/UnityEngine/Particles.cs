@@ -15,5 +15,6 @@ namespace UnityEngine
 		public bool isPlaying => playing;
 		public void Play() { playing = true; }
 		public void Stop() { playing = false; }
+		public void Emit(int count) { }
 	}
 }
