@@ -9,27 +9,27 @@ namespace Game.Tests
 
 	public class RaceTests : GameTest
 	{
-		static GameObject CarObject => Lanrorex_VehicleManager.iVehicle;
-		static EVP.VehicleController Car => CarObject.GetComponent<EVP.VehicleController>();
+		internal static GameObject CarObject => Lanrorex_VehicleManager.iVehicle;
+		internal static EVP.VehicleController Car => CarObject.GetComponent<EVP.VehicleController>();
 		static float Speed => Vector3.Dot(CarObject.GetComponent<Rigidbody>().velocity, CarObject.transform.forward);
-		static bool On(string name) => Obj(name).GetComponent<GUITexture>().enabled;
-		static bool TextOn(string name) => Obj(name).GetComponent<GUIText>().enabled;
+		internal static bool On(string name) => Obj(name).GetComponent<GUITexture>().enabled;
+		internal static bool TextOn(string name) => Obj(name).GetComponent<GUIText>().enabled;
 
 		/// <summary>What the menu sets before it loads a level's map.</summary>
-		static void Race(int vehicle = 4, int mode = GlobalScript.INPUT_MODE_BUTTONS, string map = "Map_001_PalmBeach")
+		internal static void Race(int vehicle = 4, int mode = GlobalScript.INPUT_MODE_BUTTONS, string map = "Map_001_PalmBeach", e.GameMods game = e.GameMods.FreeRacing)
 		{
 			GlobalScript.LoadingLevel = "Level_001";
 			GlobalScript.LoadingMap = map;
 			GlobalScript.ActiveWorldNumber = 2;
 			GlobalScript.ActiveVehicleNumber = vehicle;
 			GlobalScript.ActiveVehicleVersion = 2;
-			GlobalScript.ActiveWorldGameMode = e.GameMods.FreeRacing;
+			GlobalScript.ActiveWorldGameMode = game;
 			GlobalScript.iInputMode = mode;
 			Start(map);
 		}
 
 		/// <summary>Fingers on the named buttons for n frames: the first frame in phase first, the others held still.</summary>
-		static void Fingers(int n, TouchPhase first, params string[] names)
+		internal static void Fingers(int n, TouchPhase first, params string[] names)
 		{
 			Input.FeedTouches(Enumerable.Range(0, n).Select(f => names.Select((name, i) => new Touch
 			{
@@ -39,7 +39,7 @@ namespace Game.Tests
 			EngineHost.RunFrames(n);
 		}
 
-		static void DriveToTheEnd(int checkpoints)
+		internal static void DriveToTheEnd(int checkpoints)
 		{
 			for (int i = 0; i < 500 && GlobalScript.iLevelReadyCheckpoints < checkpoints; i++) Fingers(1, i == 0 ? TouchPhase.Began : TouchPhase.Stationary, "xForward");
 			Fingers(1, TouchPhase.Ended, "xForward");
