@@ -95,6 +95,8 @@ namespace Player
 				if (tex != null && tex.enabled) Console.WriteLine("texture " + g.name);
 				Renderer r = g.GetComponents<Renderer>().FirstOrDefault();
 				if (r != null && r.enabled) Console.WriteLine("renderer " + g.name);
+				ParticleSystem ps = g.GetComponents<ParticleSystem>().FirstOrDefault();
+				if (ps != null && ps.particleCount > 0) Console.WriteLine("particles " + g.name + " " + ps.particleCount);
 			}
 		}
 	}

@@ -39,6 +39,7 @@ namespace Player
 				manager.Vehicles[v] = Car(v).gameObject;
 				manager.VehicleWorlds[v] = VehicleWorld(v, manager.Vehicles[v].GetComponent<Lanrorex.Lanrorex_VehicleInput>().WorldMaxCheckpoints);
 			}
+			RaceWorld.Build();
 		}
 
 		/// <summary>Car v with its EVP parts, its collider tagged Vehicle, its stop lights and its race settings.</summary>
@@ -57,6 +58,7 @@ namespace Player
 			input.WorldMaxCheckpoints = 3 + v % 4;
 			input.WorldRuningTime = 10f * input.WorldMaxCheckpoints;
 			input.WorldVersion = "WV" + (char)('A' + (v - 1) % 3);
+			RaceWorld.Car(car);
 			return input;
 		}
 

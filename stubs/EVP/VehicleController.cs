@@ -1,8 +1,10 @@
 // Stand-in for the EVP vehicle physics' VehicleController: it moves its car through its Rigidbody
-// from the throttle, brake, handbrake and steer inputs with plain kinematics (no wheels, tyres or
+// from the throttle, brake, handbrake and steer inputs with plain kinematics (no tyre forces or
 // suspension): throttle speeds the car up along its forward axis to the top speed (backwards for a
 // negative throttle), brakes and rolling drag slow it to rest, and the steered front axle turns it
-// about its up axis.
+// about its up axis. Its four wheels (the WheelColliders under it, front left, front right, rear
+// left, rear right) find the ground and its material; a wheel locked by the brake (or, at the rear,
+// the handbrake) slips at the car's speed; with no wheel on the ground the car falls.
 using UnityEngine;
 
 namespace EVP
@@ -11,9 +13,19 @@ namespace EVP
 	{
 		public float maxSpeedForward = 27.0f, maxSteerAngle = 35.0f;
 		public float throttleInput, brakeInput, handbrakeInput, steerInput;
+		public WheelData[] wheelData = { new WheelData(), new WheelData(), new WheelData(), new WheelData() };
+		/// <summary>The speed along the car's forward axis (negative backwards).</summary>
+		public float speed { get; private set; }
+
+		[System.Serializable]
+		public class WheelData
+		{
+			public GroundMaterial groundMaterial;
+			public float combinedTireSlip;
+		}
 
 		const float Acceleration = 8.0f, MaxSpeedReverse = 8.0f, BrakeDeceleration = 12.0f, HandbrakeDeceleration = 8.0f;
-		const float RollingDeceleration = 1.0f, WheelBase = 2.6f;
+		const float RollingDeceleration = 1.0f, WheelBase = 2.6f, Gravity = 9.81f;
 
 		void FixedUpdate()
 		{
@@ -28,7 +40,27 @@ namespace EVP
 
 			float steerAngle = Mathf.Clamp(steerInput, -1.0f, 1.0f) * maxSteerAngle * Mathf.Deg2Rad;
 			transform.Rotate(0, speed * Mathf.Tan(steerAngle) / WheelBase * Mathf.Rad2Deg * dt, 0);
-			body.velocity = transform.forward * speed;
+			body.velocity = transform.forward * speed + Vector3.up * Wheels(body, speed, dt);
+			this.speed = speed;
+		}
+
+		/// <summary>Each wheel's ground material and slip; returns the car's upward speed: none into the ground, gravity when no wheel touches it.</summary>
+		float Wheels(Rigidbody body, float speed, float dt)
+		{
+			WheelCollider[] wheels = GetComponentsInChildren<WheelCollider>();
+			GroundMaterialManager grounds = FindObjectOfType<GroundMaterialManager>();
+			bool grounded = wheels.Length == 0;
+			for (int i = 0; i < wheelData.Length; i++)
+			{
+				WheelHit hit = default;
+				bool touching = i < wheels.Length && wheels[i].GetGroundHit(out hit);
+				grounded |= touching;
+				PhysicMaterial ground = touching ? hit.collider.sharedMaterial : null;
+				wheelData[i].groundMaterial = ground != null && grounds != null ? grounds.GetGroundMaterial(ground) : null;
+				float locked = Mathf.Max(Mathf.Clamp01(brakeInput), i >= 2 ? Mathf.Clamp01(handbrakeInput) : 0);
+				wheelData[i].combinedTireSlip = touching ? Mathf.Abs(speed) * locked : 0;
+			}
+			return grounded ? Mathf.Max(body.velocity.y, 0) : body.velocity.y - Gravity * dt;
 		}
 	}
 }

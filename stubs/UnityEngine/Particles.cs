@@ -1,5 +1,7 @@
 // Stand-in for the engine's particle systems (UnityEngine): they keep their settings and
-// whether they play; nothing is simulated or drawn.
+// whether they play, and count the particles emitted while they live; nothing is simulated or drawn.
+using System.Linq;
+
 namespace UnityEngine
 {
 	public enum ParticleSystemSimulationSpace { Local, World }
@@ -15,5 +17,11 @@ namespace UnityEngine
 		public bool isPlaying => playing;
 		public void Play() { playing = true; }
 		public void Stop() { playing = false; }
+		public bool isStopped => !playing;
+		/// <summary>Emits count particles now; each lives startLifetime seconds.</summary>
+		public void Emit(int count) { deaths.RemoveAll(t => t <= Time.time); for (int i = 0; i < count; i++) deaths.Add(Time.time + startLifetime); }
+		/// <summary>The particles still alive.</summary>
+		public int particleCount => deaths.Count(t => t > Time.time);
+		readonly System.Collections.Generic.List<float> deaths = new System.Collections.Generic.List<float>();
 	}
 }

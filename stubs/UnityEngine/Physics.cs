@@ -133,6 +133,7 @@ namespace UnityEngine
 		public Vector3 point { get; internal set; }
 		public Vector3 normal { get; internal set; }
 		public Collider thisCollider { get; internal set; }
+		public Collider otherCollider { get; internal set; }
 	}
 
 	public class Collision
@@ -160,7 +161,7 @@ namespace UnityEngine
 
 		internal static void Reset() => touching.Clear();
 
-		static IEnumerable<Collider> Live() => EngineHost.Objects.ToArray()
+		internal static IEnumerable<Collider> Live() => EngineHost.Objects.ToArray()
 			.Where(g => !g.destroyed && g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled);
 
 		public static bool Raycast(Ray ray, out RaycastHit hit) => Raycast(ray, out hit, float.MaxValue);
@@ -201,6 +202,7 @@ namespace UnityEngine
 					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
 					if ((ra == null && rb == null) || ra == rb) continue;
 					if (!a.bounds.Intersects(b.bounds)) continue;
+					if ((a is WheelCollider || b is WheelCollider) && !a.isTrigger && !b.isTrigger) continue;
 					now.Add((a, b));
 					Send(a, b, touching.Contains((a, b)) ? "Stay" : "Enter");
 				}
@@ -226,7 +228,7 @@ namespace UnityEngine
 				arg = new Collision
 				{
 					collider = other, relativeVelocity = vb - va,
-					contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized, thisCollider = self } }
+					contacts = new[] { new ContactPoint { point = point, normal = (self.bounds.center - other.bounds.center).normalized, thisCollider = self, otherCollider = other } }
 				};
 			}
 			string message = (trigger ? "OnTrigger" : "OnCollision") + phase;

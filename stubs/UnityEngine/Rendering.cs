@@ -23,7 +23,17 @@ namespace UnityEngine
 		public bool enabled { get => on; set => on = value; }
 		public Material material { get => mat ??= new Material(); set => mat = value; }
 		public Material sharedMaterial { get => material; set => material = value; }
-		public bool isVisible => on && gameObject.activeInHierarchy;
+		/// <summary>On, active, and in front of the main camera within its far clip plane; with no main camera, on and active.</summary>
+		public bool isVisible
+		{
+			get
+			{
+				Camera c = Camera.main;
+				if (!on || !gameObject.activeInHierarchy || c == null) return on && gameObject.activeInHierarchy;
+				Vector3 d = transform.position - c.transform.position;
+				return Vector3.Dot(d, c.transform.forward) > 0 && d.magnitude <= c.farClipPlane;
+			}
+		}
 	}
 	public class MeshRenderer : Renderer { }
 	public class SpriteRenderer : Renderer
