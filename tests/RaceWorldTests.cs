@@ -173,12 +173,12 @@ namespace Game.Tests
 		[Fact]
 		public void EachPlantSwaysOnlyBelowItsSpeedLimitWhichQuality4RaisesTo6()
 		{
-			foreach (int quality in new[] { 3, 4 })
+			foreach (var (quality, frames, speed) in new[] { (3, 22, 3.5f), (4, 35, 5.5f) })
 			{
 				Race(quality);
-				Frames(22, null, "xForward");
+				Frames(frames, null, "xForward");
 				Run("frames 1");
-				Assert.InRange(Speed, 3.1f, 4f);
+				Assert.InRange(Speed, speed - 0.2f, speed + 0.2f);
 				float[] before = new[] { "Grass", "Bush", "Tree" }.Select(Angle).ToArray();
 				Run("frames 10");
 				float[] after = new[] { "Grass", "Bush", "Tree" }.Select(Angle).ToArray();
