@@ -99,6 +99,8 @@ namespace Player
 				if (ui != null && ui.enabled) Console.WriteLine("ui " + g.name + ": \"" + ui.text + "\"");
 				AudioSource s = g.GetComponents<AudioSource>().FirstOrDefault();
 				if (s != null && s.enabled) Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "audio {0} volume {1:0.00} pitch {2:0.00}{3}", g.name, s.volume, s.pitch, s.isPlaying ? " playing" : ""));
+				ParticleSystem ps = g.GetComponents<ParticleSystem>().FirstOrDefault();
+				if (ps != null && ps.particleCount > 0) Console.WriteLine("particles " + g.name + " " + ps.particleCount);
 			}
 		}
 	}

@@ -42,6 +42,7 @@ namespace Player
 				manager.VehicleWorlds[v] = VehicleWorld(v, manager.Vehicles[v].GetComponent<Lanrorex.Lanrorex_VehicleInput>().WorldMaxCheckpoints);
 			}
 			Roadside(manager.Vehicles);
+			RaceWorld.Build();
 		}
 
 		/// <summary>Car v with its EVP parts, its collider tagged Vehicle, its stop lights and its race settings.</summary>
@@ -62,6 +63,7 @@ namespace Player
 			input.WorldMaxCheckpoints = 3 + v % 4;
 			input.WorldRuningTime = 10f * input.WorldMaxCheckpoints;
 			input.WorldVersion = "WV" + (char)('A' + (v - 1) % 3);
+			RaceWorld.Car(car);
 			return input;
 		}
 
