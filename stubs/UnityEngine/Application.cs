@@ -21,8 +21,6 @@ namespace UnityEngine
 		public static bool isPlaying => true;
 		public static int targetFrameRate { get; set; } = -1;
 		public static string dataPath => Directory.GetCurrentDirectory();
-		public static int loadedLevel => EngineHost.SceneIndex;
-		public static string loadedLevelName => EngineHost.SceneName;
 		public static void Quit()
 		{
 			EngineHost.QuitRequested = true;
@@ -50,9 +48,7 @@ namespace UnityEngine
 		public static float deltaTime => Step;
 		public static float fixedDeltaTime { get; set; } = Step;
 		public static float timeSinceLevelLoad => time - EngineHost.LevelLoadTime;
-		public static float realtimeSinceStartup => time;
 		public static int frameCount => EngineHost.FrameCount;
-		public static float timeScale { get; set; } = 1f;
 	}
 
 	public static class QualitySettings
@@ -66,10 +62,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) => EngineHost.Log(message == null ? "Null" : message.ToString());
-		public static void LogWarning(object message) => Log(message);
-		public static void LogError(object message) => Log(message);
-		public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-		public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
 	}
 
 	/// <summary>Saved values, kept in memory and written to a plain text file (one "key\ttype\tvalue" a line) on Save and on quit.</summary>
@@ -112,9 +104,7 @@ namespace UnityEngine
 		public static string GetString(string key, string def) => Values.TryGetValue(key, out object v) && v is string s ? s : def;
 		public static void SetInt(string key, int value) => Values[key] = value;
 		public static void SetFloat(string key, float value) => Values[key] = value;
-		public static void SetString(string key, string value) => Values[key] = value;
 		public static void DeleteKey(string key) => Values.Remove(key);
-		public static void DeleteAll() => Values.Clear();
 
 		/// <summary>Every saved value, one "key = value" a line, for the host to print.</summary>
 		public static IEnumerable<string> Dump() =>
@@ -163,17 +153,10 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene
-	{
-		public string name { get; internal set; }
-		public int buildIndex { get; internal set; }
-	}
-
 	public static class SceneManager
 	{
 		public static void LoadScene(int index) => EngineHost.RequestScene(index);
 		public static void LoadScene(string name) => EngineHost.RequestScene(name);
-		public static Scene GetActiveScene() => new Scene { name = EngineHost.SceneName, buildIndex = EngineHost.SceneIndex };
 	}
 }
 

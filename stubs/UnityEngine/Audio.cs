@@ -10,22 +10,17 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		float started = -1;
-		bool paused;
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
 		/// <summary>Counts Play and PlayOneShot calls, so a host can tell that a sound was started.</summary>
 		public int PlayCount { get; private set; }
 		public AudioClip LastClip { get; private set; }
 
-		public bool isPlaying => started >= 0 && !paused && (loop || clip == null || Time.time - started < clip.length);
-		public void Play() { started = Time.time; paused = false; PlayCount++; LastClip = clip; }
-		public void Stop() { started = -1; paused = false; }
-		public void Pause() { paused = true; }
-		public void UnPause() { paused = false; }
+		public bool isPlaying => started >= 0 && (loop || clip == null || Time.time - started < clip.length);
+		public void Play() { started = Time.time; PlayCount++; LastClip = clip; }
+		public void Stop() { started = -1; }
 		public void PlayOneShot(AudioClip c) { PlayCount++; LastClip = c; }
 		public void PlayOneShot(AudioClip c, float volumeScale) => PlayOneShot(c);
 

@@ -24,7 +24,6 @@ namespace UnityEngine
 		public static int FrameCount;
 		public static float LevelLoadTime;
 
-		static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
 		static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly Dictionary<Coroutine, Func<bool>> waits = new Dictionary<Coroutine, Func<bool>>();
@@ -34,12 +33,12 @@ namespace UnityEngine
 		static object pendingScene;
 		static bool building;
 
-		class InvokeEntry { public MonoBehaviour owner; public string method; public float time, rate; }
+		class InvokeEntry { public MonoBehaviour owner; public string method; public float time; }
 
 		/// <summary>Clears every object, queue and flag; the next start begins from nothing.</summary>
 		public static void Reset()
 		{
-			Objects.Clear(); kept.Clear(); destroyQueue.Clear(); coroutines.Clear(); waits.Clear(); invokes.Clear(); later.Clear();
+			Objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); waits.Clear(); invokes.Clear(); later.Clear();
 			Logs.Clear(); Errors.Clear();
 			pendingScene = null; QuitRequested = false; InternetReachable = true;
 			SceneIndex = -1; SceneName = ""; FrameCount = 0; LevelLoadTime = 0;
@@ -60,11 +59,6 @@ namespace UnityEngine
 		// ---- objects ----
 
 		internal static void Register(GameObject g) => Objects.Add(g);
-		internal static void KeepOnLoad(Object o)
-		{
-			GameObject g = o as GameObject ?? (o as Component)?.gameObject;
-			if (g != null) kept.Add(g.transform.root.gameObject);
-		}
 
 		internal static GameObject Find(string name)
 		{
@@ -118,7 +112,6 @@ namespace UnityEngine
 				g.transform.SetParent(null, false);
 				g.destroyed = true;
 				Objects.Remove(g);
-				kept.Remove(g);
 			}
 			else if (o is Component c)
 			{
@@ -336,11 +329,8 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.Where(c => c.owner == b).ToArray()) StopCoroutine(c);
 		}
 
-		internal static void Invoke(MonoBehaviour b, string method, float delay, float rate) =>
-			invokes.Add(new InvokeEntry { owner = b, method = method, time = Time.time + delay, rate = rate });
-		internal static void CancelInvoke(MonoBehaviour b, string method) =>
-			invokes.RemoveAll(i => i.owner == b && (method == null || i.method == method));
-		internal static bool IsInvoking(MonoBehaviour b, string method) => invokes.Any(i => i.owner == b && i.method == method);
+		internal static void Invoke(MonoBehaviour b, string method, float delay) =>
+			invokes.Add(new InvokeEntry { owner = b, method = method, time = Time.time + delay });
 
 		static void StepInvokes()
 		{
@@ -348,7 +338,7 @@ namespace UnityEngine
 			{
 				if (i.owner.destroyed) { invokes.Remove(i); continue; }
 				if (Time.time < i.time || !i.owner.isActiveAndEnabled) continue;
-				if (i.rate < 0) invokes.Remove(i); else i.time += i.rate;
+				invokes.Remove(i);
 				Call(i.owner, i.method);
 			}
 		}
@@ -363,7 +353,7 @@ namespace UnityEngine
 			pendingScene = null;
 			int index = indexOrName is int i ? i : Scenes.FindIndex(s => s.Key == (string)indexOrName);
 			if (index < 0 || index >= Scenes.Count) { Log("Scene '" + indexOrName + "' couldn't be loaded: it is not in the scene table"); return; }
-			foreach (GameObject g in Objects.ToArray()) if (!kept.Contains(g.transform.root.gameObject)) DestroyNow(g);
+			foreach (GameObject g in Objects.ToArray()) DestroyNow(g);
 			destroyQueue.RemoveAll(d => d.Key.destroyed);
 			SceneIndex = index;
 			SceneName = Scenes[index].Key;

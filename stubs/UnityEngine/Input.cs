@@ -38,8 +38,6 @@ namespace UnityEngine
 		public static int touchCount => current.Length;
 		public static Touch[] touches => current.ToArray();
 		public static Touch GetTouch(int i) => current[i];
-		public static bool multiTouchEnabled { get; set; } = true;
-		public static Vector3 mousePosition => current.Length > 0 ? (Vector3)current[0].position : Vector3.zero;
 
 		public static bool GetKey(KeyCode k) => held.Contains(k);
 		public static bool GetKeyDown(KeyCode k) => held.Contains(k) && !previous.Contains(k);
@@ -48,7 +46,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(string name) => GetKeyDown(Key(name));
 		public static bool GetKeyUp(string name) => GetKeyUp(Key(name));
 		public static float GetAxis(string name) => axes.TryGetValue(name, out float v) ? v : 0f;
-		public static float GetAxisRaw(string name) => GetAxis(name);
 		public static void ResetInputAxes() { axes.Clear(); }
 
 		/// <summary>A key by its KeyCode name or the engine's spelling ("right shift", "space").</summary>
@@ -70,7 +67,6 @@ namespace UnityEngine
 		public static void FeedKeys(IEnumerable<HashSet<KeyCode>> frames) { foreach (var f in frames) keyFrames.Enqueue(f); }
 		public static void SetAxis(string name, float value) => axes[name] = value;
 		public static void SetAcceleration(Vector3 a) => acceleration = a;
-		public static int PendingFrames => Math.Max(touchFrames.Count, keyFrames.Count);
 
 		internal static void BeginFrame()
 		{

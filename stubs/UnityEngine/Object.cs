@@ -32,7 +32,6 @@ namespace UnityEngine
 		public static void Destroy(Object o) => EngineHost.QueueDestroy(o, 0);
 		public static void Destroy(Object o, float t) => EngineHost.QueueDestroy(o, t);
 		public static void DestroyImmediate(Object o) => EngineHost.DestroyNow(o);
-		public static void DontDestroyOnLoad(Object o) => EngineHost.KeepOnLoad(o);
 
 		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
 		public static Object FindObjectOfType(Type t) => FindObjectsOfType(t).FirstOrDefault();
@@ -77,7 +76,6 @@ namespace UnityEngine
 		public bool activeSelf => selfActive;
 		public bool activeInHierarchy => selfActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public bool active { get => activeSelf; set => SetActive(value); }
-		public bool isStatic;
 
 		public void SetActive(bool value)
 		{
@@ -140,7 +138,6 @@ namespace UnityEngine
 
 		/// <summary>The active object of that name; a blank placeholder stands in for scene content that is not written.</summary>
 		public static GameObject Find(string name) => EngineHost.Find(name);
-		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
 		public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
 		public static GameObject[] FindGameObjectsWithTag(string tag) =>
 			EngineHost.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
@@ -207,13 +204,7 @@ namespace UnityEngine
 		public static void print(object message) => Debug.Log(message);
 
 		public Coroutine StartCoroutine(IEnumerator routine) => EngineHost.StartCoroutine(this, routine);
-		public void StopCoroutine(Coroutine c) => EngineHost.StopCoroutine(c);
-		public void StopAllCoroutines() => EngineHost.StopCoroutines(this);
-		public void Invoke(string method, float time) => EngineHost.Invoke(this, method, time, -1);
-		public void InvokeRepeating(string method, float time, float rate) => EngineHost.Invoke(this, method, time, rate);
-		public void CancelInvoke() => EngineHost.CancelInvoke(this, null);
-		public void CancelInvoke(string method) => EngineHost.CancelInvoke(this, method);
-		public bool IsInvoking(string method) => EngineHost.IsInvoking(this, method);
+		public void Invoke(string method, float time) => EngineHost.Invoke(this, method, time);
 	}
 
 	public class YieldInstruction { }

@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		bool playing = true;
 		public float emissionRate { get; set; } = 10f;
-		public bool enableEmission { get; set; } = true;
 		public ParticleSystemSimulationSpace simulationSpace { get; set; }
 		public float startLifetime { get; set; } = 5f;
 		public Color startColor { get; set; } = Color.white;

@@ -91,10 +91,7 @@ namespace UnityEngine
 		public Vector3 angularVelocity { get; set; }
 		public float mass { get; set; } = 1f;
 		public float drag { get; set; }
-		public float angularDrag { get; set; } = 0.05f;
 		public bool isKinematic { get; set; }
-		public bool useGravity { get; set; } = true;
-		public Vector3 centerOfMass { get; set; }
 		bool sleeping;
 		public Vector3 position { get => transform.position; set => transform.position = value; }
 		public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
@@ -118,8 +115,6 @@ namespace UnityEngine
 		public void AddRelativeTorque(Vector3 t) => AddTorque(transform.TransformDirection(t), ForceMode.Force);
 		public void AddRelativeTorque(Vector3 t, ForceMode mode) => AddTorque(transform.TransformDirection(t), mode);
 		public void Sleep() { sleeping = true; velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-		public void WakeUp() { sleeping = false; }
-		public bool IsSleeping() => sleeping;
 
 		internal void Step(float dt)
 		{

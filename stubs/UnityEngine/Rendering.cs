@@ -11,7 +11,6 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Color color { get; set; } = Color.white;
-		public Texture mainTexture { get; set; }
 		readonly System.Collections.Generic.Dictionary<string, float> floats = new System.Collections.Generic.Dictionary<string, float>();
 		public void SetFloat(string property, float value) => floats[property] = value;
 	}
@@ -70,8 +69,6 @@ namespace UnityEngine
 	{
 		public string text { get; set; } = "";
 		public Color color { get; set; } = Color.white;
-		public int fontSize { get; set; }
-		public Vector2 pixelOffset { get; set; }
 		public Material material { get; set; } = new Material();
 	}
 
@@ -79,7 +76,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5f;
-		public float fieldOfView = 60f;
 		public float farClipPlane = 1000f;
 		public bool hdr;
 		public bool useOcclusionCulling = true;
