@@ -33,6 +33,20 @@ namespace Game.Tests
 		protected static GameObject Obj(string name) => EngineHost.Objects.First(o => o.name == name);
 		protected static bool Shown(string name) => Obj(name).GetComponent<Renderer>().enabled;
 		protected static bool Logged(string text) => EngineHost.Logs.Any(l => l.Contains(text));
+		protected static bool On(string name) => Obj(name).GetComponent<GUITexture>().enabled;
+		protected static bool TextOn(string name) => Obj(name).GetComponent<GUIText>().enabled;
+		protected static string Text(string name) => Obj(name).GetComponent<GUIText>().text;
+
+		/// <summary>Fingers on the named GUITextures for n frames: the first frame in phase first, the others held still.</summary>
+		protected static void Fingers(int n, TouchPhase first, params string[] names)
+		{
+			Input.FeedTouches(Enumerable.Range(0, n).Select(f => names.Select((name, i) => new Touch
+			{
+				fingerId = i, position = Obj(name).GetComponent<GUITexture>().ScreenRect.center, tapCount = 1,
+				phase = f == 0 ? first : TouchPhase.Stationary
+			}).ToArray()));
+			EngineHost.RunFrames(n);
+		}
 
 		public void Dispose()
 		{

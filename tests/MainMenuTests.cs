@@ -13,7 +13,6 @@ namespace Game.Tests
 	public class MainMenuTests : GameTest
 	{
 		static float X(string name) => Obj(name).transform.localPosition.x;
-		static bool Icon(string name) => Obj(name).GetComponent<GUITexture>().enabled;
 		static float Volume => Obj("Music").GetComponent<AudioSource>().volume;
 
 		/// <summary>Notes the clip of the one-shot sound before a scene load takes it away.</summary>
@@ -36,10 +35,10 @@ namespace Game.Tests
 			Assert.Equal(afterUnlock ? 0.05f : 0.35f, Volume);
 			Run("frames " + shown);
 			Assert.True(Shown("xLoadingGrass") && Shown("xWindowBackground"));
-			Assert.False(Obj("GUI").activeSelf || Icon("ButtonSoundON") || Icon("ButtonSoundOFF"));
+			Assert.False(Obj("GUI").activeSelf || On("ButtonSoundON") || On("ButtonSoundOFF"));
 			Run("frames " + (gone - shown));
 			Assert.False(Shown("xLoadingGrass") || Shown("xWindowBackground"));
-			Assert.True(Obj("GUI").activeSelf && Icon("ButtonSoundON"));
+			Assert.True(Obj("GUI").activeSelf && On("ButtonSoundON"));
 			Assert.False(GlobalScript.bUnlockScript);
 		}
 
@@ -125,16 +124,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheSoundButtonSwitchesTheMusicAndItsIcon()
+		public void TheSoundButtonSwitchesTheMusicAndItsOn()
 		{
 			Start("1");
 			Run("frames 120", "tap ButtonSoundON");
 			Assert.False(GlobalScript.bMusicON);
-			Assert.True(Icon("ButtonSoundOFF") && !Icon("ButtonSoundON"));
+			Assert.True(On("ButtonSoundOFF") && !On("ButtonSoundON"));
 			Assert.Equal(0f, Volume);
 			Run("tap ButtonSoundON");
 			Assert.True(GlobalScript.bMusicON);
-			Assert.True(Icon("ButtonSoundON") && !Icon("ButtonSoundOFF"));
+			Assert.True(On("ButtonSoundON") && !On("ButtonSoundOFF"));
 			Assert.Equal(0.35f, Volume);
 		}
 

@@ -11,14 +11,11 @@ namespace Game.Tests
 
 	public class RaceClockTests : GameTest
 	{
-		static string Text(string name) => Obj(name).GetComponent<GUIText>().text;
-
 		/// <summary>The car moved to the start of the roadside lane, then driven forward until done.</summary>
 		static void DriveTheLaneUntil(Func<bool> done)
 		{
 			CarObject.transform.position = new Vector3(Player.MapScene.Lane, 0, 0);
-			for (int i = 0; i < 500 && !done(); i++) Fingers(1, i == 0 ? TouchPhase.Began : TouchPhase.Stationary, "xForward");
-			Fingers(1, TouchPhase.Ended, "xForward");
+			DriveUntil(done);
 		}
 
 		/// <summary>The named object thrown at the standing car from 4 m ahead, run until it has passed through.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Lanrorex;
 using UnityEngine;
@@ -12,8 +13,6 @@ namespace Game.Tests
 		internal static GameObject CarObject => Lanrorex_VehicleManager.iVehicle;
 		internal static EVP.VehicleController Car => CarObject.GetComponent<EVP.VehicleController>();
 		static float Speed => Vector3.Dot(CarObject.GetComponent<Rigidbody>().velocity, CarObject.transform.forward);
-		internal static bool On(string name) => Obj(name).GetComponent<GUITexture>().enabled;
-		internal static bool TextOn(string name) => Obj(name).GetComponent<GUIText>().enabled;
 
 		/// <summary>What the menu sets before it loads a level's map.</summary>
 		internal static void Race(int vehicle = 4, int mode = GlobalScript.INPUT_MODE_BUTTONS, string map = "Map_001_PalmBeach", e.GameMods game = e.GameMods.FreeRacing)
@@ -28,22 +27,14 @@ namespace Game.Tests
 			Start(map);
 		}
 
-		/// <summary>Fingers on the named buttons for n frames: the first frame in phase first, the others held still.</summary>
-		internal static void Fingers(int n, TouchPhase first, params string[] names)
+		/// <summary>Forward held until done (at most 500 frames), then lifted.</summary>
+		internal static void DriveUntil(Func<bool> done)
 		{
-			Input.FeedTouches(Enumerable.Range(0, n).Select(f => names.Select((name, i) => new Touch
-			{
-				fingerId = i, position = Obj(name).GetComponent<GUITexture>().ScreenRect.center, tapCount = 1,
-				phase = f == 0 ? first : TouchPhase.Stationary
-			}).ToArray()));
-			EngineHost.RunFrames(n);
-		}
-
-		internal static void DriveToTheEnd(int checkpoints)
-		{
-			for (int i = 0; i < 500 && GlobalScript.iLevelReadyCheckpoints < checkpoints; i++) Fingers(1, i == 0 ? TouchPhase.Began : TouchPhase.Stationary, "xForward");
+			for (int i = 0; i < 500 && !done(); i++) Fingers(1, i == 0 ? TouchPhase.Began : TouchPhase.Stationary, "xForward");
 			Fingers(1, TouchPhase.Ended, "xForward");
 		}
+
+		internal static void DriveToTheEnd(int checkpoints) => DriveUntil(() => GlobalScript.iLevelReadyCheckpoints >= checkpoints);
 
 		[Fact]
 		public void RaceStartTurnsOnTheChosenCarColourAndWorldAndTakesTheRaceSettingsFromTheCar()

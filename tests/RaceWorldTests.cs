@@ -31,9 +31,7 @@ namespace Game.Tests
 		{
 			for (int f = 0; f < n && !(until?.Invoke() ?? false); f++)
 			{
-				Input.FeedTouches(new[] { buttons.Select((b, i) => new Touch { fingerId = i, tapCount = 1, position = Obj(b).GetComponent<GUITexture>().ScreenRect.center,
-					phase = f == 0 ? TouchPhase.Began : TouchPhase.Stationary }).ToArray() });
-				EngineHost.RunFrames(1);
+				Fingers(1, f == 0 ? TouchPhase.Began : TouchPhase.Stationary, buttons);
 				foreach (GameObject g in EngineHost.Objects.Where(g => g.name == "One shot audio").ToArray()) played.TryAdd(g, (g.GetComponent<AudioSource>().clip.name, Time.time));
 			}
 		}

@@ -8,16 +8,6 @@ namespace Game.Tests
 
 	public class ShopTests : GameTest
 	{
-		/// <summary>n frames of one finger on the GUITexture NAME in that phase.</summary>
-		static void Touch(string name, TouchPhase phase, int n = 1)
-		{
-			Vector2 p = Obj(name).GetComponent<GUITexture>().ScreenRect.center;
-			Input.FeedTouches(Enumerable.Repeat(new[] { new Touch { position = p, phase = phase } }, n));
-			EngineHost.RunFrames(n);
-		}
-
-		static string Text(string name) => Obj(name).GetComponent<GUIText>().text;
-		static bool On(string name) => Obj(name).GetComponent<GUITexture>().enabled;
 		static string LastSound() => EngineHost.Objects.Last(o => o.name == "One shot audio").GetComponent<AudioSource>().clip.name;
 
 		static void Score(int score) { GlobalScript.iHighScore = score; GlobalScript.SaveHighScore(); }
@@ -45,13 +35,13 @@ namespace Game.Tests
 		{
 			Score(2000);
 			Start("2");
-			Touch("BuyEngineButton", TouchPhase.Began);
-			Touch("BuyEngineButton", TouchPhase.Stationary, 25);
+			Fingers(1, TouchPhase.Began, "BuyEngineButton");
+			Fingers(25, TouchPhase.Stationary, "BuyEngineButton");
 			Assert.True(On("SelectSign") && On("BuyEngineButton_shadow"));
 			Assert.Equal(0.5f, Obj("SelectSign").transform.localScale.y, 3);
 			Assert.Equal("Level:1", Text("EngineLevelText"));
 
-			Touch("BuyEngineButton", TouchPhase.Stationary, 27);
+			Fingers(27, TouchPhase.Stationary, "BuyEngineButton");
 			Assert.Equal("Level:2", Text("EngineLevelText"));
 			Assert.Equal("1000", Text("MainScore"));
 			Assert.Equal("Selected", LastSound());
@@ -59,10 +49,10 @@ namespace Game.Tests
 			Assert.Equal(1000, PlayerPrefs.GetInt("iHighScore"));
 			Assert.Equal(3 * 1000 + 14, PlayerPrefs.GetInt("iHSData100"));
 
-			Touch("BuyEngineButton", TouchPhase.Stationary, 52);
+			Fingers(52, TouchPhase.Stationary, "BuyEngineButton");
 			Assert.Equal(3, GlobalScript.iEngineLevel);
 			Assert.Equal(0, PlayerPrefs.GetInt("iHighScore"));
-			Touch("BuyEngineButton", TouchPhase.Ended);
+			Fingers(1, TouchPhase.Ended, "BuyEngineButton");
 			Assert.False(On("SelectSign") || On("BuyEngineButton_shadow"));
 		}
 
@@ -154,11 +144,11 @@ namespace Game.Tests
 			Start("3");
 			Prime31.AdMobAndroid.Reset();
 			Prime31.ChartboostAndroid.Reset();
-			Touch("xForwardBig", TouchPhase.Began);
+			Fingers(1, TouchPhase.Began, "xForwardBig");
 			Assert.True(Shown("xForwardButton_shadow_red"));
 			Assert.Equal(online, Logged("There is NO AdMobRewardedAd"));
 			Assert.Equal(online, Prime31.AdMobAndroid.isRewardBasedAdReady() && Prime31.ChartboostAndroid.hasCachedRewardedVideo("Default"));
-			Touch("xForwardBig", TouchPhase.Ended);
+			Fingers(1, TouchPhase.Ended, "xForwardBig");
 			Run("frames 5");
 			Assert.False(Shown("xForwardButton_shadow_red"));
 			Assert.False(PlayerPrefs.HasKey("Level_001"));

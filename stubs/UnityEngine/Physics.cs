@@ -96,22 +96,16 @@ namespace UnityEngine
 		public Vector3 position { get => transform.position; set => transform.position = value; }
 		public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
 
-		public void AddForce(Vector3 f) => AddForce(f, ForceMode.Force);
-		public void AddForce(Vector3 f, ForceMode mode)
+		/// <summary>The change of (angular) velocity that a force or torque makes in one fixed step, by its mode.</summary>
+		Vector3 Change(Vector3 f, ForceMode mode)
 		{
 			sleeping = false;
-			velocity += mode == ForceMode.Force ? f * (Time.fixedDeltaTime / mass) : mode == ForceMode.Acceleration ? f * Time.fixedDeltaTime
+			return mode == ForceMode.Force ? f * (Time.fixedDeltaTime / mass) : mode == ForceMode.Acceleration ? f * Time.fixedDeltaTime
 				: mode == ForceMode.Impulse ? f / mass : f;
 		}
-		public void AddRelativeForce(Vector3 f) => AddForce(transform.TransformDirection(f), ForceMode.Force);
+		public void AddForce(Vector3 f, ForceMode mode) => velocity += Change(f, mode);
 		public void AddRelativeForce(Vector3 f, ForceMode mode) => AddForce(transform.TransformDirection(f), mode);
-		public void AddTorque(Vector3 t) => AddTorque(t, ForceMode.Force);
-		public void AddTorque(Vector3 t, ForceMode mode)
-		{
-			sleeping = false;
-			angularVelocity += mode == ForceMode.Force ? t * (Time.fixedDeltaTime / mass) : mode == ForceMode.Acceleration ? t * Time.fixedDeltaTime
-				: mode == ForceMode.Impulse ? t / mass : t;
-		}
+		public void AddTorque(Vector3 t, ForceMode mode) => angularVelocity += Change(t, mode);
 		public void AddRelativeTorque(Vector3 t) => AddTorque(transform.TransformDirection(t), ForceMode.Force);
 		public void AddRelativeTorque(Vector3 t, ForceMode mode) => AddTorque(transform.TransformDirection(t), mode);
 		public void Sleep() { sleeping = true; velocity = Vector3.zero; angularVelocity = Vector3.zero; }
