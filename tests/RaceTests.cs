@@ -151,11 +151,13 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ADragOnTheSteeringWheelSteers()
+		public void ADragOnTheSteeringWheelSteersAndAFingerRestingOnItDoesNot()
 		{
 			Race(mode: GlobalScript.INPUT_MODE_STEERING);
 			Assert.True(On("xLeftRight"));
 			Assert.False(On("xLeft"));
+			Fingers(30, TouchPhase.Began, "xLeftRight");
+			Assert.Equal(0, Car.steerInput);
 			Vector2 c = Obj("xLeftRight").GetComponent<GUITexture>().ScreenRect.center;
 			Run($"drag {c.x} {c.y} {c.x + 150} {c.y} 5");
 			Assert.True(GlobalScript.VehicleInputSteer > 0.15f);

@@ -45,7 +45,7 @@ namespace Lanrorex
 
 		public static bool  ALL_LEVEL_AVAILABLE                 = false;
 		
-		public static bool  bTestDriveWithKeyboard              = true;
+		public static bool  bTestDriveWithKeyboard              = false;
 		public static bool  bTestDriveWithGyroscope             = false;
 		public static bool  bAllwaysShowFPS                     = false;
 		
