@@ -35,6 +35,7 @@ namespace Player
 				case "click": { Button b = Find(a[1])?.GetComponent<Button>(); if (b != null && b.interactable) b.onClick.Invoke(); break; }
 				case "slide": { Slider s = Find(a[1])?.GetComponent<Slider>(); if (s != null) s.value = F(a[2]); break; }
 				case "show": Show(); break;
+				case "pose": { GameObject g = Find(a[1]); if (g != null) Pose(g.transform); break; }
 				case "prefs": foreach (string p in PlayerPrefs.Dump()) Console.WriteLine(p); break;
 				default: Console.WriteLine("? " + line); break;
 			}
@@ -82,6 +83,13 @@ namespace Player
 		{
 			Input.FeedKeys(Enumerable.Range(0, n).Select(_ => new HashSet<KeyCode> { k }).Append(new HashSet<KeyCode>()));
 			EngineHost.RunFrames(n + 1);
+		}
+
+		/// <summary>World position, rotation (Euler angles) and local scale, three decimals.</summary>
+		static void Pose(Transform t)
+		{
+			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "pose {0} position {1:0.000} {2:0.000} {3:0.000} rotation {4:0.000} {5:0.000} {6:0.000} scale {7:0.000} {8:0.000} {9:0.000}",
+				t.gameObject.name, t.position.x, t.position.y, t.position.z, t.eulerAngles.x, t.eulerAngles.y, t.eulerAngles.z, t.localScale.x, t.localScale.y, t.localScale.z));
 		}
 
 		static void Show()
