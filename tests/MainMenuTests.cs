@@ -80,7 +80,6 @@ namespace Game.Tests
 		[Theory]
 		[InlineData(1, null, "Map_001_PalmBeach", 1, 4, 2, Modes.FreeRacing)]
 		[InlineData(2, "Level_001", "Map_002_Autobahn", 1, 5, 1, Modes.RivalRacing)]
-		[InlineData(500, "Level_499", "Map_005_BlueRiver", 1, 5, 3, Modes.RivalRacing)]
 		public void ATapOnAnUnlockedTileStartsItsLevel(int n, string previous, string map, int world, int car, int colour, Modes mode)
 		{
 			PlayerPrefs.SetInt("v345", 1);

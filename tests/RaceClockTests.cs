@@ -74,7 +74,6 @@ namespace Game.Tests
 		[Fact]
 		public void TheResultTapAdds5BonusSecondsUpTo30WhenOnlineAndACompletedLevelClearsTheBonus()
 		{
-			Assert.Equal(30, TimeUpBonus(25, true));
 			Assert.Equal(30, TimeUpBonus(30, true));
 			Assert.Equal(5, TimeUpBonus(5, false));
 

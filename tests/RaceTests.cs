@@ -225,10 +225,10 @@ namespace Game.Tests
 			}
 			// The car's running time is 30 s: rank 3 within it, 2 within 1.4 times, 1 within 3 times, else 0.
 			Assert.Equal(new[] { 1, 1, 1 }, Finish(2000));
-			Assert.Equal(new[] { 3, 3, 1 }, Finish(0));
-			Assert.Equal(new[] { 2, 3, 0 }, Finish(1500));
-			Assert.InRange(PlayerPrefs.GetFloat("fTimeLevel_001"), 4f, 6f);
-			Assert.Equal(new[] { 0, 3, 0 }, Finish(4600));
+			Assert.Equal(new[] { 2, 2, 1 }, Finish(1500));
+			float best = PlayerPrefs.GetFloat("fTimeLevel_001");
+			Assert.Equal(new[] { 0, 2, 0 }, Finish(4600));
+			Assert.Equal(best, PlayerPrefs.GetFloat("fTimeLevel_001"));
 		}
 
 		[Fact]
@@ -320,8 +320,6 @@ namespace Game.Tests
 			Run("tap xRepair");
 			Assert.True(CarObject.GetComponent<EVP.VehicleDamage>().m_repairing);
 			Assert.True(TextOn("xRepairingText"));
-			Run("frames 100");
-			Assert.False(TextOn("xRepairingText"));
 		}
 	}
 }

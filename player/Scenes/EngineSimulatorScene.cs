@@ -51,8 +51,8 @@ namespace Player
 			GameObject audio = Child("EngineAudio", engineObj);
 			EngineAudio engineAudio = audio.AddComponent<EngineAudio>();
 			GearBoxSource gearBoxSource = Child("GearBoxSource", audio).AddComponent<GearBoxSource>();
-			gearBoxSource.gearUP = Child("GearUpSound", gearBoxSource.gameObject).AddComponent<AudioSource>();
-			gearBoxSource.gearDown = Child("GearDownSound", gearBoxSource.gameObject).AddComponent<AudioSource>();
+			gearBoxSource.gearUP = Sound("GearUpSound", gearBoxSource.gameObject).GetComponent<AudioSource>();
+			gearBoxSource.gearDown = Sound("GearDownSound", gearBoxSource.gameObject).GetComponent<AudioSource>();
 			engineAudio.reverseSound = Source("Reverse", audio, RevSoundType.None, Param(SoundParam.PitchAndVolume, SoundDependency.RPM, 0, 1000, 6000, 7000));
 			engineAudio.reverseSound.gameObject.SetActive(false);
 			Source("Wind", audio, RevSoundType.None, Param(SoundParam.Volume, SoundDependency.Speed, 20, 100, 250, 300));

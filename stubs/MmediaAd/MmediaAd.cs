@@ -1,16 +1,11 @@
-// Stand-in for the Millennial Media ad plugin (MmediaAd): Init registers the app and loading an
-// interstitial shows it once it is initialized. No network is used.
+// Stand-in for the Millennial Media ad plugin (MmediaAd): the calls that the older version's
+// classes make, which show no ad. No network is used.
 public class MmediaAd
 {
 	static MmediaAd instance;
-	public string Apid { get; private set; }
-	public int Shown { get; private set; }
 
 	public static MmediaAd Instance() => instance ??= new MmediaAd();
 
-	public void Init(string userId, string keywords, string apid) { Apid = apid; }
-	public void LoadInterstitialAd(bool test)
-	{
-		if (Apid != null) Shown++;
-	}
+	public void Init(string userId, string keywords, string apid) { }
+	public void LoadInterstitialAd(bool test) { }
 }

@@ -15,17 +15,16 @@ namespace Prime31
 	{
 		static bool interstitialReady, rewardedReady;
 		public static bool BannerCreated { get; private set; }
-		public static bool BannerHidden { get; private set; }
 
 		/// <summary>Clears the plugin's state; a test's own call.</summary>
-		public static void Reset() { interstitialReady = rewardedReady = BannerCreated = BannerHidden = false; }
+		public static void Reset() { interstitialReady = rewardedReady = BannerCreated = false; }
 
 		public static void createBanner(string adUnitId, AdMobAndroidAd type, AdMobAdPlacement placement)
 		{
 			BannerCreated = true;
 			EngineHost.Later(() => AdMobAndroidManager.receivedAdEvent?.Invoke());
 		}
-		public static void hideBanner(bool shouldHide) { BannerHidden = shouldHide; }
+		public static void hideBanner(bool shouldHide) { }
 
 		public static void requestInterstitial(string adUnitId)
 		{

@@ -1,5 +1,5 @@
-// Stand-in for the StartApp ad plugin for Android (StartApp.StartAppWrapper): init and loadAd make
-// an ad ready, showing one uses it up, and a banner is shown or removed. No network is used.
+// Stand-in for the StartApp ad plugin for Android (StartApp.StartAppWrapper): the calls that the
+// older version's classes make, which show no ad. No network is used.
 namespace StartApp
 {
 	public static class StartAppWrapper
@@ -7,21 +7,11 @@ namespace StartApp
 		public enum BannerType { AUTOMATIC, STANDARD, THREED }
 		public enum BannerPosition { BOTTOM, TOP }
 
-		public static bool Initialized { get; private set; }
-		public static bool AdReady { get; private set; }
-		public static bool BannerShown { get; private set; }
-		public static int Shown { get; private set; }
-
-		public static void init() { Initialized = true; }
-		public static void loadAd() { if (Initialized) AdReady = true; }
-		public static void showAd()
-		{
-			if (!AdReady) return;
-			AdReady = false;
-			Shown++;
-		}
-		public static void showSplash() { if (Initialized) Shown++; }
-		public static void addBanner(BannerType type, BannerPosition position) { BannerShown = true; }
-		public static void removeBanner(BannerPosition position) { BannerShown = false; }
+		public static void init() { }
+		public static void loadAd() { }
+		public static void showAd() { }
+		public static void showSplash() { }
+		public static void addBanner(BannerType type, BannerPosition position) { }
+		public static void removeBanner(BannerPosition position) { }
 	}
 }

@@ -100,7 +100,6 @@ namespace UnityEngine
 		public static int GetInt(string key, int def) => Values.TryGetValue(key, out object v) && v is int i ? i : def;
 		public static float GetFloat(string key) => GetFloat(key, 0f);
 		public static float GetFloat(string key, float def) => Values.TryGetValue(key, out object v) && v is float f ? f : def;
-		public static string GetString(string key) => GetString(key, "");
 		public static string GetString(string key, string def) => Values.TryGetValue(key, out object v) && v is string s ? s : def;
 		public static void SetInt(string key, int value) => Values[key] = value;
 		public static void SetFloat(string key, float value) => Values[key] = value;
@@ -130,14 +129,12 @@ namespace UnityEngine
 	/// <summary>A real HTTP GET with a short timeout, done when the constructor returns.</summary>
 	public class WWW
 	{
-		public string url { get; }
 		public string text { get; } = "";
 		public string error { get; }
 		public bool isDone => true;
 
 		public WWW(string url)
 		{
-			this.url = url;
 			try
 			{
 				using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(3) };

@@ -14,15 +14,14 @@ namespace UnityEngine
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		/// <summary>Counts Play and PlayOneShot calls, so a host can tell that a sound was started.</summary>
+		/// <summary>Counts the sounds that Play started, so a host can tell that a sound was started.</summary>
 		public int PlayCount { get; private set; }
 		public AudioClip LastClip { get; private set; }
 
-		public bool isPlaying => started >= 0 && (loop || clip == null || Time.time - started < clip.length);
-		public void Play() { started = Time.time; PlayCount++; LastClip = clip; }
+		public bool isPlaying => started >= 0 && clip != null && (loop || Time.time - started < clip.length);
+		/// <summary>With no clip, plays nothing.</summary>
+		public void Play() { if (clip == null) return; started = Time.time; PlayCount++; LastClip = clip; }
 		public void Stop() { started = -1; }
-		public void PlayOneShot(AudioClip c) { PlayCount++; LastClip = c; }
-		public void PlayOneShot(AudioClip c, float volumeScale) => PlayOneShot(c);
 
 		/// <summary>Plays a clip on a new "One shot audio" object at the point, which goes when the clip ends.</summary>
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)

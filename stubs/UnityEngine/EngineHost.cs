@@ -1,5 +1,5 @@
 // Stand-in for the engine's runtime (UnityEngine): the scene's objects, the messages found by
-// reflection, the frame loop, coroutines, Invoke, Destroy and scene loading. The player (the
+// reflection, the frame loop, coroutines, Destroy and scene loading. The player (the
 // start) and the tests drive it; nothing is rendered.
 using System;
 using System.Collections;
@@ -27,18 +27,15 @@ namespace UnityEngine
 		static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly Dictionary<Coroutine, Func<bool>> waits = new Dictionary<Coroutine, Func<bool>>();
-		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
 		static readonly List<Action> later = new List<Action>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static object pendingScene;
 		static bool building;
 
-		class InvokeEntry { public MonoBehaviour owner; public string method; public float time; }
-
 		/// <summary>Clears every object, queue and flag; the next start begins from nothing.</summary>
 		public static void Reset()
 		{
-			Objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); waits.Clear(); invokes.Clear(); later.Clear();
+			Objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); waits.Clear(); later.Clear();
 			Logs.Clear(); Errors.Clear();
 			pendingScene = null; QuitRequested = false; InternetReachable = true;
 			SceneIndex = -1; SceneName = ""; FrameCount = 0; LevelLoadTime = 0;
@@ -276,7 +273,7 @@ namespace UnityEngine
 				if (b.enabled && b.awoken && !b.started && !b.destroyed) { b.started = true; Call(b, "Start"); }
 		}
 
-		// ---- coroutines and Invoke ----
+		// ---- coroutines ----
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
@@ -329,20 +326,6 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.Where(c => c.owner == b).ToArray()) StopCoroutine(c);
 		}
 
-		internal static void Invoke(MonoBehaviour b, string method, float delay) =>
-			invokes.Add(new InvokeEntry { owner = b, method = method, time = Time.time + delay });
-
-		static void StepInvokes()
-		{
-			foreach (InvokeEntry i in invokes.ToArray())
-			{
-				if (i.owner.destroyed) { invokes.Remove(i); continue; }
-				if (Time.time < i.time || !i.owner.isActiveAndEnabled) continue;
-				invokes.Remove(i);
-				Call(i.owner, i.method);
-			}
-		}
-
 		// ---- scenes and frames ----
 
 		internal static void RequestScene(object indexOrName) => pendingScene = indexOrName;
@@ -367,7 +350,7 @@ namespace UnityEngine
 			RunStarts();
 		}
 
-		/// <summary>One frame: Start for new behaviours, FixedUpdate and the physics step, Update, coroutines and Invoke, LateUpdate, OnGUI, then Destroy and a requested scene load.</summary>
+		/// <summary>One frame: Start for new behaviours, FixedUpdate and the physics step, Update, coroutines, LateUpdate, OnGUI, then Destroy and a requested scene load.</summary>
 		public static void RunFrame()
 		{
 			FrameCount++;
@@ -377,7 +360,6 @@ namespace UnityEngine
 			Broadcast("FixedUpdate");
 			Physics.Step();
 			Broadcast("Update");
-			StepInvokes();
 			StepCoroutines();
 			Broadcast("LateUpdate");
 			Broadcast("OnGUI");

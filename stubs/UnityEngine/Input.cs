@@ -36,15 +36,12 @@ namespace UnityEngine
 
 		public static Vector3 acceleration { get; private set; } = new Vector3(0, 0, -1);
 		public static int touchCount => current.Length;
-		public static Touch[] touches => current.ToArray();
 		public static Touch GetTouch(int i) => current[i];
 
 		public static bool GetKey(KeyCode k) => held.Contains(k);
 		public static bool GetKeyDown(KeyCode k) => held.Contains(k) && !previous.Contains(k);
 		public static bool GetKeyUp(KeyCode k) => !held.Contains(k) && previous.Contains(k);
-		public static bool GetKey(string name) => GetKey(Key(name));
 		public static bool GetKeyDown(string name) => GetKeyDown(Key(name));
-		public static bool GetKeyUp(string name) => GetKeyUp(Key(name));
 		public static float GetAxis(string name) => axes.TryGetValue(name, out float v) ? v : 0f;
 		public static void ResetInputAxes() { axes.Clear(); }
 

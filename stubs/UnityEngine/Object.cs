@@ -49,7 +49,6 @@ namespace UnityEngine
 			EngineHost.Clone(original, position, rotation, parent);
 	}
 
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 	public enum Space { World, Self }
 
 	public sealed class GameObject : Object
@@ -75,7 +74,6 @@ namespace UnityEngine
 		public GameObject gameObject => this;
 		public bool activeSelf => selfActive;
 		public bool activeInHierarchy => selfActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-		public bool active { get => activeSelf; set => SetActive(value); }
 
 		public void SetActive(bool value)
 		{
@@ -128,14 +126,6 @@ namespace UnityEngine
 			foreach (Transform c in g.transform) Collect(c.gameObject, inactive, list);
 		}
 
-		public void SendMessage(string method) => SendMessage(method, null, SendMessageOptions.RequireReceiver);
-		public void SendMessage(string method, object value) => SendMessage(method, value, SendMessageOptions.RequireReceiver);
-		public void SendMessage(string method, object value, SendMessageOptions options)
-		{
-			foreach (var b in components.OfType<MonoBehaviour>().ToArray())
-				EngineHost.Call(b, method, value == null ? new object[0] : new[] { value });
-		}
-
 		/// <summary>The active object of that name; a blank placeholder stands in for scene content that is not written.</summary>
 		public static GameObject Find(string name) => EngineHost.Find(name);
 		public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
@@ -148,9 +138,6 @@ namespace UnityEngine
 		public Renderer renderer => GetComponent<Renderer>();
 		public Rigidbody rigidbody => GetComponent<Rigidbody>();
 		public Collider collider => GetComponent<Collider>();
-		public AudioSource audio => GetComponent<AudioSource>();
-		public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
-		public Camera camera => GetComponent<Camera>();
 	}
 
 	public class Component : Object
@@ -170,15 +157,11 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) => owner.GetComponentsInChildren<T>(includeInactive);
 		public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
 		public Component[] GetComponentsInChildren(Type t) => owner.GetComponentsInChildren<Component>().Where(t.IsInstanceOfType).ToArray();
-		public void SendMessage(string method, object value = null) => owner.SendMessage(method, value);
 		public GUIText guiText => owner.guiText;
 		public GUITexture guiTexture => owner.guiTexture;
 		public Renderer renderer => owner.renderer;
 		public Rigidbody rigidbody => owner.rigidbody;
 		public Collider collider => owner.collider;
-		public AudioSource audio => owner.audio;
-		public ParticleSystem particleSystem => owner.particleSystem;
-		public Camera camera => owner.camera;
 	}
 
 	public class Behaviour : Component
@@ -204,7 +187,6 @@ namespace UnityEngine
 		public static void print(object message) => Debug.Log(message);
 
 		public Coroutine StartCoroutine(IEnumerator routine) => EngineHost.StartCoroutine(this, routine);
-		public void Invoke(string method, float time) => EngineHost.Invoke(this, method, time);
 	}
 
 	public class YieldInstruction { }

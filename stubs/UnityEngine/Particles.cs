@@ -15,7 +15,6 @@ namespace UnityEngine
 		public Color startColor { get; set; } = Color.white;
 		public bool isPlaying => playing;
 		public void Play() { playing = true; }
-		public void Stop() { playing = false; }
 		public bool isStopped => !playing;
 		/// <summary>Emits count particles now; each lives startLifetime seconds.</summary>
 		public void Emit(int count) { deaths.RemoveAll(t => t <= Time.time); for (int i = 0; i < count; i++) deaths.Add(Time.time + startLifetime); }

@@ -90,11 +90,8 @@ namespace UnityEngine
 		public Vector3 velocity { get; set; }
 		public Vector3 angularVelocity { get; set; }
 		public float mass { get; set; } = 1f;
-		public float drag { get; set; }
 		public bool isKinematic { get; set; }
 		bool sleeping;
-		public Vector3 position { get => transform.position; set => transform.position = value; }
-		public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
 
 		/// <summary>The change of (angular) velocity that a force or torque makes in one fixed step, by its mode.</summary>
 		Vector3 Change(Vector3 f, ForceMode mode)
@@ -180,10 +177,6 @@ namespace UnityEngine
 			}
 			return found;
 		}
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) =>
-			Raycast(new Ray(origin, direction), out hit, maxDistance);
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) =>
-			Raycast(new Ray(origin, direction), out _, maxDistance);
 
 		/// <summary>One fixed step: bodies move, then overlapping boxes raise Enter, Stay and Exit.</summary>
 		internal static void Step()

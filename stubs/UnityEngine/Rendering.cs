@@ -38,7 +38,6 @@ namespace UnityEngine
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite { get; set; }
-		public Color color { get; set; } = Color.white;
 	}
 
 	public class GUIElement : Behaviour { }
@@ -47,7 +46,6 @@ namespace UnityEngine
 	public class GUITexture : GUIElement
 	{
 		public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-		public Texture texture { get; set; }
 		public Rect pixelInset { get; set; }
 
 		public Rect ScreenRect
@@ -62,14 +60,11 @@ namespace UnityEngine
 		}
 
 		public bool HitTest(Vector3 screenPosition) => ScreenRect.Contains(screenPosition);
-		public bool HitTest(Vector3 screenPosition, Camera camera) => HitTest(screenPosition);
 	}
 
 	public class GUIText : GUIElement
 	{
 		public string text { get; set; } = "";
-		public Color color { get; set; } = Color.white;
-		public Material material { get; set; } = new Material();
 	}
 
 	/// <summary>A camera with a plain orthographic mapping: orthographicSize world units from the screen's centre to its top.</summary>
