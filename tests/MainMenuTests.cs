@@ -19,7 +19,7 @@ namespace Game.Tests
 		class ClickProbe : MonoBehaviour
 		{
 			public AudioClip clip;
-			void LateUpdate() => clip = clip ?? EngineHost.Objects.FirstOrDefault(o => o.name == "One shot audio")?.GetComponent<AudioSource>().LastClip;
+			void LateUpdate() => clip = clip ?? EngineHost.Objects.FirstOrDefault(o => o.name == "One shot audio")?.GetComponent<AudioSource>().clip;
 		}
 
 		[Theory]

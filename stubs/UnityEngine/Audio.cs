@@ -16,11 +16,10 @@ namespace UnityEngine
 		public bool loop { get; set; }
 		/// <summary>Counts the sounds that Play started, so a host can tell that a sound was started.</summary>
 		public int PlayCount { get; private set; }
-		public AudioClip LastClip { get; private set; }
 
 		public bool isPlaying => started >= 0 && clip != null && (loop || Time.time - started < clip.length);
 		/// <summary>With no clip, plays nothing.</summary>
-		public void Play() { if (clip == null) return; started = Time.time; PlayCount++; LastClip = clip; }
+		public void Play() { if (clip == null) return; started = Time.time; PlayCount++; }
 		public void Stop() { started = -1; }
 
 		/// <summary>Plays a clip on a new "One shot audio" object at the point, which goes when the clip ends.</summary>

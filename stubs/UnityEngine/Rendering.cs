@@ -1,9 +1,7 @@
-// Stand-in for the engine's rendering types (UnityEngine): renderers, materials, textures, the
+// Stand-in for the engine's rendering types (UnityEngine): renderers, materials, the
 // Unity-4 GUITexture and GUIText, and Camera with a plain orthographic mapping. Nothing is drawn.
 namespace UnityEngine
 {
-	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class Sprite : Object { }
 	public class Shader : Object { }
 	public class Font : Object { }
