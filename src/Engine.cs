@@ -167,6 +167,10 @@ public class Engine : MonoBehaviour
         {
             redWhobble = Mathf.Sin(Time.time * gearBox.redWhobbleFreaquency) * gearBox.redWhobbleRpmMagnitude;
         }
+        else
+        {
+            redWhobble = 0;
+        }
 
         RPM = rpm + whobble * gearBox.current.whobbleMultiplyer + redWhobble * gearBox.current.whobbleMultiplyer;
 
@@ -199,6 +203,7 @@ public class Engine : MonoBehaviour
     public void GearDown()
     {
         gearBox.GearDown();
-        audioSound.SetGear(gearBox.index);
+        if (audioSound != null)
+            audioSound.SetGear(gearBox.index);
     }
 }

@@ -278,40 +278,48 @@ public class EngineAudio : MonoBehaviour
         // 2D and 3D contacts raise the same trigger type. The tag goes through so each trigger can
         // filter on it.
         SendImpactStartEvent(ImpactTrigger.OnCollisionEnter, collision.collider.tag);
+        SendImpactStopEvent(ImpactTrigger.OnCollisionEnter, collision.collider.tag);
     }
 
     void OnCollisionEnter2D(Collision2D collision)
     {
         SendImpactStartEvent(ImpactTrigger.OnCollisionEnter, collision.collider.tag);
+        SendImpactStopEvent(ImpactTrigger.OnCollisionEnter, collision.collider.tag);
     }
 
     void OnCollisionExit(Collision collision)
     {
+        SendImpactStartEvent(ImpactTrigger.OnCollisionExit, collision.collider.tag);
         SendImpactStopEvent(ImpactTrigger.OnCollisionExit, collision.collider.tag);
     }
 
     void OnCollisionExit2D(Collision2D collision)
     {
+        SendImpactStartEvent(ImpactTrigger.OnCollisionExit, collision.collider.tag);
         SendImpactStopEvent(ImpactTrigger.OnCollisionExit, collision.collider.tag);
     }
 
     void OnTriggerEnter(Collider other)
     {
         SendImpactStartEvent(ImpactTrigger.OnTriggerEnter, other.tag);
+        SendImpactStopEvent(ImpactTrigger.OnTriggerEnter, other.tag);
     }
 
     void OnTriggerEnter2D(Collider2D other)
     {
         SendImpactStartEvent(ImpactTrigger.OnTriggerEnter, other.tag);
+        SendImpactStopEvent(ImpactTrigger.OnTriggerEnter, other.tag);
     }
 
     void OnTriggerExit(Collider other)
     {
+        SendImpactStartEvent(ImpactTrigger.OnTriggerExit, other.tag);
         SendImpactStopEvent(ImpactTrigger.OnTriggerExit, other.tag);
     }
 
     void OnTriggerExit2D(Collider2D other)
     {
+        SendImpactStartEvent(ImpactTrigger.OnTriggerExit, other.tag);
         SendImpactStopEvent(ImpactTrigger.OnTriggerExit, other.tag);
     }
 

@@ -77,10 +77,10 @@ public class EngineSimulator : MonoBehaviour
         engine.GearDown();
     }
 
-    void FixedUpdate()
+    void Update()
     {
         // The step is a share of the remaining gap, so the approach is exponential. Example: with
-        // a 0.02 s step, each step closes 10% of the gap.
+        // a 0.02 s frame, each frame closes 10% of the gap.
         engine.accelInput = Mathf.MoveTowards(engine.accelInput, accel, Mathf.Abs( Time.deltaTime * 5f * (accel - engine.accelInput)));
         engine.brakeInput = Mathf.MoveTowards(engine.brakeInput, brake, Mathf.Abs( Time.deltaTime * 5f * (brake - engine.brakeInput)));
 
@@ -111,10 +111,12 @@ public class EngineSimulator : MonoBehaviour
     public void SimulateCollisionEnter(string _tag)
     {
         engine.audioSound.SendImpactStartEvent(ImpactTrigger.OnCollisionEnter, _tag);
+        engine.audioSound.SendImpactStopEvent(ImpactTrigger.OnCollisionEnter, _tag);
     }
 
     public void SimulateCollisionExit(string _tag)
     {
+        engine.audioSound.SendImpactStartEvent(ImpactTrigger.OnCollisionExit, _tag);
         engine.audioSound.SendImpactStopEvent(ImpactTrigger.OnCollisionExit, _tag);
     }
 }

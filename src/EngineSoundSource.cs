@@ -12,7 +12,8 @@ public class EngineSoundSource : EngineSound
 
         cLoad = Mathf.Lerp(cLoad, load, Time.deltaTime * engine.loadSmooth);
 
-        engine.audioSound.SetParams(cLoad, cRPM, engine.speed, engine.accelInput, engine.brakeInput, engine.skid);
+        if (engine.audioSound != null)
+            engine.audioSound.SetParams(cLoad, cRPM, engine.speed, engine.accelInput, engine.brakeInput, engine.skid);
 
     }
 

@@ -49,11 +49,11 @@ public class WheelSynch : MonoBehaviour
         // lastPos starts at zero, so the first deltas include the jump from the origin.
         if (Time.timeSinceLevelLoad > 1)
         {
-            // Dividing by deltaTime turns the distance per frame into a rate.
-            WheelAlign(wheelFL, 1f / deltaTime * angle);
-            WheelAlign(wheelFR, 1f / deltaTime * angle);
-            WheelAlign(wheelRL, 1f / deltaTime * angle);
-            WheelAlign(wheelRR, 1f / deltaTime * angle);
+            // The turn in a frame follows the distance covered in that frame.
+            WheelAlign(wheelFL, angle);
+            WheelAlign(wheelFR, angle);
+            WheelAlign(wheelRL, angle);
+            WheelAlign(wheelRR, angle);
         } 
     }
 

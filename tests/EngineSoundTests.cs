@@ -56,7 +56,11 @@ namespace Game.Tests
 		[Fact]
 		public void TheRedLineCapsRpmBelowMaxAndSpeedFollowsTheGear()
 		{
+			// Past the limiter band and back to idle: the wobble ends with the band.
 			Sim();
+			box.redLineRpm = 7000;
+			Run("slide AccelSlider 1", "frames 150", "slide AccelSlider 0", "frames 100");
+			Assert.Equal(1000, engine.RPM, 0);
 			box.redLineRpm = 5000;
 			Run("slide AccelSlider 1", "frames 150");
 			Assert.InRange(engine.RPM, 4950, 5050);
@@ -84,6 +88,11 @@ namespace Game.Tests
 			Assert.Equal(1, box.index);
 			Assert.False(Obj("Reverse").activeSelf);
 			Assert.Equal(2, Audio("GearDownSound").PlayCount);
+
+			// A car without an EngineAudio shifts in silence.
+			engine.audioSound = null;
+			Run("click GearDownButton", "frames 1");
+			Assert.Equal(0, box.index);
 		}
 
 		[Fact]
@@ -152,6 +161,16 @@ namespace Game.Tests
 			Obj("Car").GetComponent<EngineSimulator>().SimulateCollisionEnter("Untagged");
 			Assert.False(Audio("Scrape").isPlaying);
 			Assert.Equal(1, Audio("Crash").PlayCount);
+
+			// A trigger may start on the exit event and stop on the enter event.
+			var crash = Obj("Crash").GetComponent<EngineSourceImpactTrigger>();
+			crash.playOn = ImpactTrigger.OnCollisionExit;
+			crash.stopOn = ImpactTrigger.OnCollisionEnter;
+			engine.audioSound.Init();
+			Run("click LeaveWallButton");
+			Assert.Equal(2, Audio("Crash").PlayCount);
+			Run("click HitWallButton");
+			Assert.False(Audio("Crash").isPlaying);
 		}
 
 		[Fact]
@@ -217,7 +236,7 @@ namespace Game.Tests
 			Quaternion wheel = Obj("WheelFL").transform.localRotation;
 			Run("frames 1");
 			Assert.Equal(engine.speed / 3.6f * 0.02f, car.position.z - z, 3);
-			Assert.NotEqual(wheel, Obj("WheelFL").transform.localRotation);
+			Assert.Equal(wheel * Quaternion.Euler((car.position.z - z) * 2.2f, 0, 0), Obj("WheelFL").transform.localRotation);
 			Run("key RightControl 1", "slide AccelSlider 0", "frames 50");
 			z = car.position.z;
 			Run("frames 1");
