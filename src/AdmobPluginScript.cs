@@ -1,7 +1,8 @@
+using System.Collections;
 using UnityEngine;
 
 public class AdmobPluginScript : MonoBehaviour {
-	void Awake () {
+	IEnumerator Start () {
 		if (Application.platform == RuntimePlatform.Android) {
 			if (Lanrorex.GlobalScript.CheckInternetConnection()) {
 				// The static flag survives scene loads, so the banner and version check run once
@@ -14,11 +15,13 @@ public class AdmobPluginScript : MonoBehaviour {
 					}
 					Lanrorex.GlobalScript.bAdMobPluginScriptStarted = true;
 					print ("AdmobPluginScript Started (Android)");
-					// new update version control
+					// new update version control; the object outlives the next scene load until the request ends.
+					DontDestroyOnLoad(gameObject);
 					WWW www = null;
 					www = new WWW ("http://updates.example/game/EOR_version.txt");
-					// Awake does not return until the request finishes.
+					// The request runs over the next frames; the rest waits for it to finish.
 					while (!www.isDone) {
+						yield return null;
 					}
 					// On error, EOR_version keeps its previous value.
 					if (www.error == null) {

@@ -29,6 +29,7 @@ public class Lanrorex_DistanceWithAlpha : MonoBehaviour {
 			// For example, a distance of 92 gives 1 - (4 / 8) = 0.5 alpha.
 			xColor.a = 1 - ((fDist - 88)/ 8) ;
 			renderer.material.color = xColor;
+			renderer.enabled = true;
 			return;
 		}
 		

@@ -1,9 +1,10 @@
+using System.Collections;
 using UnityEngine;
 using StartApp;
 
 public class StartAppPluginScript : MonoBehaviour {
 	
-	void Awake () {
+	IEnumerator Start () {
 		if(Application.platform == RuntimePlatform.Android){
 			if (GlobalScript.CheckInternetConnection()) {
 				// The static flag makes init and the remote reads happen once per app run even if
@@ -13,12 +14,13 @@ public class StartAppPluginScript : MonoBehaviour {
 					StartApp.StartAppWrapper.loadAd();
 					GlobalScript.bStarAppPluginScriptStarted = true;
 					print("StarAppPluginScript Started");
+					// The object outlives the next scene load until the requests end.
+					DontDestroyOnLoad(gameObject);
 					WWW www = null;
 					//ACTIVATE KEYS
 					www = new WWW("http://www.eor-config.example/eor/EOR_admob.txt");
-					// Busy-waits on the main thread, so the frame stalls until each request
-					// finishes or fails.
-					while(!www.isDone){}
+					// Each request runs over the next frames until it finishes or fails.
+					while(!www.isDone){ yield return null; }
 					// On failure the previous string is kept, so defaults or earlier values stay
 					// in effect.
 					if (www.error == null) {
@@ -31,7 +33,7 @@ public class StartAppPluginScript : MonoBehaviour {
 					print(GlobalScript.nEOR_admob);
 					
 					www = new WWW("http://www.eor-config.example/eor/EOR_banner.txt");
-					while(!www.isDone){}
+					while(!www.isDone){ yield return null; }
 					if (www.error == null) {
 						GlobalScript.EOR_banner = www.text;
 					}
@@ -40,7 +42,7 @@ public class StartAppPluginScript : MonoBehaviour {
 					print(GlobalScript.nEOR_banner);
 					
 					www = new WWW("http://www.eor-config.example/eor/EOR_interstitial.txt");
-					while(!www.isDone){}
+					while(!www.isDone){ yield return null; }
 					if (www.error == null) {
 						GlobalScript.EOR_interstitial = www.text;
 					}
@@ -49,7 +51,7 @@ public class StartAppPluginScript : MonoBehaviour {
 					print(GlobalScript.nEOR_interstitial);
 					
 					www = new WWW("http://www.eor-config.example/eor/EOR_version.txt");
-					while(!www.isDone){}
+					while(!www.isDone){ yield return null; }
 					if (www.error == null) {
 						GlobalScript.EOR_version = www.text;
 					}

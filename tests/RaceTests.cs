@@ -267,6 +267,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ACrashInAMapWithoutAFlameStillWindsTheEngineDown()
+		{
+			Race();
+			typeof(Lanrorex_VehicleInput).GetField("iFlame", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.SetValue(CarObject.GetComponent<Lanrorex_VehicleInput>(), null);
+			CarObject.transform.rotation = Quaternion.Euler(0, 0, 180);
+			Run("frames 260");
+			Assert.True(GlobalScript.bGameOver);
+			Assert.InRange(CarObject.GetComponent<EVP.VehicleAudio>().engine.idlePitch, 0.29f, 0.3f);
+		}
+
+		[Fact]
 		public void TheExitSignLoadsTheMenuAndAsksForItsAdAfter15Seconds()
 		{
 			foreach (int seconds in new[] { 2, 17 })

@@ -117,7 +117,7 @@ namespace Game.Tests
 		{
 			Race();
 			Renderer hill = Obj("FarHill").GetComponent<Renderer>();
-			foreach (var (distance, alpha, shown) in new[] { (80f, 1f, true), (90f, 0.75f, true), (95f, 0.125f, true), (97f, 0.125f, false), (85f, 1f, true) })
+			foreach (var (distance, alpha, shown) in new[] { (80f, 1f, true), (90f, 0.75f, true), (95f, 0.125f, true), (97f, 0.125f, false), (93f, 0.375f, true), (85f, 1f, true) })
 			{
 				Camera.main.transform.position = new Vector3(0, 0, distance - 92f);
 				Run("frames 1");

@@ -82,8 +82,8 @@ namespace EVP
             if (ReleaseGasPedalAtShifting == ReleaseGasPedal.True)
             {
                 // lastGear only catches up when WaitForShifting ends, waitAtShifting seconds later
-                // (0.2 by default).
-                if (lastGear != va.simulatedGear)
+                // (0.2 by default); until then the shift under way starts no other wait.
+                if (lastGear != va.simulatedGear && !gearChanging)
                 {
                     gearChanging = true;
                     res.isShifting = true;

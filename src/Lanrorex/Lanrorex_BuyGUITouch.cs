@@ -104,16 +104,16 @@ public class Lanrorex_BuyGUITouch : MonoBehaviour {
 			iAdMobPlugin_AdPlace.GetComponent<GUITexture>().enabled = false;
 		}
 
-		// The base camera position is captured once. FixedUpdate adds a shrinking offset on top of
+		// The base camera position is captured once. Update adds a shrinking offset on top of
 		// it, so the camera glides in from 9 units along z.
 		cX = Camera.main.transform.position.x;
 		cY = Camera.main.transform.position.y;
 		cZ = Camera.main.transform.position.z;
 	}
 
-	void FixedUpdate () {
+	void Update () {
 
-		// The offset is multiplied by 0.968 each fixed step. After 20 steps the z offset is 9 *
+		// The offset is multiplied by 0.968 each frame. After 20 frames the z offset is 9 *
 		// 0.968^20, about 4.7.
 		fXNow = fXNow * (0.96f + 0.008f);
 		fZNow = fZNow * (0.96f + 0.008f);
@@ -136,12 +136,11 @@ public class Lanrorex_BuyGUITouch : MonoBehaviour {
 				if(iBuyEngineButton.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)){
 					iSelectSign.GetComponent<GUITexture>().enabled = true;
 					iBuyEngineButton_shadow.GetComponent<GUITexture>().enabled = true;
-					// Each fixed step of a stationary touch on the button takes 0.02 off
-					// fSelectSize. Starting from 1 that is about 50 steps, roughly 1 s at Unity's
-					// default 0.02 s step, before a purchase. The value then returns to 1, so a
-					// held finger keeps buying.
+					// Each frame of a stationary touch on the button takes its time off
+					// fSelectSize. Starting from 1 that is about 1 s before a purchase. The value
+					// then returns to 1, so a held finger keeps buying.
 					if(fSelectSize > 0){
-						fSelectSize -= 0.02f;
+						fSelectSize -= Time.deltaTime;
 					}else{
 						BuyBetterEngine();
 						fSelectSize = 1.00f;
@@ -156,7 +155,7 @@ public class Lanrorex_BuyGUITouch : MonoBehaviour {
 					iSelectSign.GetComponent<GUITexture>().enabled = true;
 					iBuySuspensionButton_shadow.GetComponent<GUITexture>().enabled = true;
 					if(fSelectSize > 0){
-						fSelectSize -= 0.02f;
+						fSelectSize -= Time.deltaTime;
 					}else{
 						BuyBetterSuspension();
 						fSelectSize = 1.00f;
@@ -168,7 +167,7 @@ public class Lanrorex_BuyGUITouch : MonoBehaviour {
 					iSelectSign.GetComponent<GUITexture>().enabled = true;
 					iBuyTiresButton_shadow.GetComponent<GUITexture>().enabled = true;
 					if(fSelectSize > 0){
-						fSelectSize -= 0.02f;
+						fSelectSize -= Time.deltaTime;
 					}else{
 						BuyBetterTires();
 						fSelectSize = 1.00f;

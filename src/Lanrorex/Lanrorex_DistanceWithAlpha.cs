@@ -23,6 +23,7 @@ public class Lanrorex_DistanceWithAlpha : MonoBehaviour
 			// Fades out between 88 and 96 units: at 92 the alpha is 0.5.
 			xColor.a = 1.0f - (fDist - 88.0f) / 8.0f;
 			GetComponent<Renderer>().material.color = xColor;
+			GetComponent<Renderer>().enabled = true;
 		}
 		else if (fDist < 96.0f)
         {

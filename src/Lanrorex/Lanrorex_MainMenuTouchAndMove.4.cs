@@ -671,10 +671,10 @@ namespace Lanrorex
 					
 				}
 				
-				if (Input.GetTouch(i).phase == TouchPhase.Ended)
+				if (Input.GetTouch(i).phase == TouchPhase.Ended || Input.GetTouch(i).phase == TouchPhase.Canceled)
 				{
-					// Releasing clears the drag state, so the next frame's bTouching check runs
-					// the release cleanup and the coasting.
+					// Releasing (or a cancelled touch) clears the drag state, so the next frame's
+					// bTouching check runs the release cleanup and the coasting.
 					bTouching = false;
 					bCanMove  = false;
 					
@@ -1787,6 +1787,7 @@ namespace Lanrorex
 				
 				iBuyButton_shadow.gameObject.GetComponent<Renderer>().enabled     = false;
 				iUnlockButton_shadow.gameObject.GetComponent<Renderer>().enabled    = false;
+				iExitButton_shadow.gameObject.GetComponent<Renderer>().enabled    = false;
 				
 	
 				// While the loading text is showing, the strip is frozen so it does not drift

@@ -1424,7 +1424,7 @@ void Update () {
 
 	// After a crash game over, shown by the flame, the engine volumes fade 7% per frame and snap
 	// to zero once below 0.01.
-	if (GlobalScript.bGameOver && !GlobalScript.bGameComplete && !GlobalScript.bGameTimeIsUp && iFlame.activeSelf)
+	if (GlobalScript.bGameOver && !GlobalScript.bGameComplete && !GlobalScript.bGameTimeIsUp && iFlame && iFlame.activeSelf)
 	{
 		if (vehicleAudio.engine.upVolume < 0.01f)
 		{

@@ -57,7 +57,12 @@ namespace Lanrorex
 
 		void OnTriggerStay(Collider other)
 		{
-			if (other.tag == "Vehicle" || other.tag == "Wheel") { bVehicleNearTheWater = true; }
+			if (other.tag == "Vehicle" || other.tag == "Wheel") 
+			{
+				// A collider still inside after another one left brings the live water back.
+				if (!bVehicleNearTheWater) { PrevQualityMode = -1; }
+				bVehicleNearTheWater = true;
+			}
 		}
 
 		void OnTriggerExit(Collider other)

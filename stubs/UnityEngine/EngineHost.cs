@@ -330,13 +330,13 @@ namespace UnityEngine
 
 		internal static void RequestScene(object indexOrName) => pendingScene = indexOrName;
 
-		/// <summary>Loads a scene now: the old scene's objects go, the table builds the new one, then Awake, OnEnable and Start run.</summary>
+		/// <summary>Loads a scene now: the old scene's objects go (but those kept by DontDestroyOnLoad), the table builds the new one, then Awake, OnEnable and Start run.</summary>
 		public static void LoadSceneNow(object indexOrName)
 		{
 			pendingScene = null;
 			int index = indexOrName is int i ? i : Scenes.FindIndex(s => s.Key == (string)indexOrName);
 			if (index < 0 || index >= Scenes.Count) { Log("Scene '" + indexOrName + "' couldn't be loaded: it is not in the scene table"); return; }
-			foreach (GameObject g in Objects.ToArray()) DestroyNow(g);
+			foreach (GameObject g in Objects.ToArray()) if (!g.transform.root.gameObject.kept) DestroyNow(g);
 			destroyQueue.RemoveAll(d => d.Key.destroyed);
 			SceneIndex = index;
 			SceneName = Scenes[index].Key;

@@ -32,6 +32,7 @@ namespace UnityEngine
 		public static void Destroy(Object o) => EngineHost.QueueDestroy(o, 0);
 		public static void Destroy(Object o, float t) => EngineHost.QueueDestroy(o, t);
 		public static void DestroyImmediate(Object o) => EngineHost.DestroyNow(o);
+		public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
 
 		public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
 		public static Object FindObjectOfType(Type t) => FindObjectsOfType(t).FirstOrDefault();
@@ -55,7 +56,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool selfActive = true;
-		internal bool placeholder;
+		internal bool placeholder, kept;
 		public Transform transform { get; private set; }
 		public string tag = "Untagged";
 		public int layer;
