@@ -499,10 +499,10 @@ public class Lanrorex_Input : MonoBehaviour
 				if(m_CarCameras.m_currentFixedCam == -1)
 				{
 					// Chase-camera tilt steering: steer = pos * 5 / ((0.9 - |pos|) * speed). At
-					// speed 10 and pos 0.2 that is 0.2*5/(0.7*10) ≈ 0.14. At zero speed the
-					// division yields infinity (or NaN when pos is also 0), and |pos| is capped at
-					// 0.5 so the inner divisor stays positive.
-					m_CarControl.steerInput = (fGyroPos / (rigidbody.velocity.magnitude / (5.0f / (0.9f - Mathf.Abs(fGyroPos)))));
+					// speed 10 and pos 0.2 that is 0.2*5/(0.7*10) ≈ 0.14. Below speed 3 the speed
+					// term is pinned at 6, so nothing divides by zero, and |pos| is capped at 0.5
+					// so the inner divisor stays positive.
+					m_CarControl.steerInput = (fGyroPos / ((rigidbody.velocity.magnitude < 3 ? 6 : rigidbody.velocity.magnitude) / (5.0f / (0.9f - Mathf.Abs(fGyroPos)))));
 				}
 				else if(rigidbody.velocity.magnitude > 20.0f && Mathf.Abs(fGyroPos) < 0.25f)
 				{
@@ -1588,9 +1588,8 @@ public class Lanrorex_Input : MonoBehaviour
 			iButton_Right.guiTexture.enabled = true;
 			iButton_LeftRight.guiTexture.enabled = true;
 			
-			// Entering button mode starts steering at full left; the per-frame decay then brings
-			// it back to centre.
-			m_CarControl.steerInput = -1.0f;
+			// Entering button mode starts with the steering centred.
+			m_CarControl.steerInput = 0.0f;
 			
 			iButton_Repair.guiTexture.enabled = true;
 			

@@ -1679,6 +1679,7 @@ public class Lanrorex_MainGUITouchAndMoveStart : MonoBehaviour
 
 			iBuyButton_shadow.gameObject.renderer.enabled = false;
 			iMoreButton_shadow.gameObject.renderer.enabled = false;
+			iExitButton_shadow.gameObject.renderer.enabled = false;
 			
 			// dec02
 			if(!bLoadingText)
